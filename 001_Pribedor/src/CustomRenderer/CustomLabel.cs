@@ -1,0 +1,8 @@
+using Xamarin.Forms;
+
+namespace Pribedor.CustomRenderer
+{
+    public class CustomLabel : Label
+    {
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using Xamarin.Forms;
+using System.Runtime.CompilerServices;
+using Pribedor.InspectionModels;
+
+namespace Pribedor.CustomRenderer
+{
+    public class CustomListview : ListView
+    {
+        protected override void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            base.OnPropertyChanged(propertyName);
+
+            if (propertyName == "ItemsSource")
+            {
+                try
+                {
+                    var itemsource = base.ItemsSource.GetEnumerator();
+                    if (itemsource.MoveNext())
+                    {
+                        var type = itemsource.Current.GetType();
+
+                        try
+                        {
+                            if (itemsource.Current != null)
+                                base.ScrollTo(itemsource.Current, ScrollToPosition.Start, false);
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        return;
+                    }
+                }
+                catch (Exception e)
+                {
+                    Microsoft.AppCenter.Crashes.Crashes.TrackError(e);
+                }
+            }
+            return;
+        }
+    }
+}

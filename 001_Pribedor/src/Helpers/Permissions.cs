@@ -1,0 +1,38 @@
+using Plugin.Permissions;
+using Plugin.Permissions.Abstractions;
+using System;
+using System.Threading.Tasks;
+
+namespace Pribedor.Helpers
+{
+    public class Permissions
+    {
+        public static async Task GetPermissions(Func<Task> callBack, Permission p)
+        {
+            try
+            {
+                var status = await CrossPermissions.Current.CheckPermissionStatusAsync(p);
+                if (status != PermissionStatus.Granted)
+                {
+                    var results = await CrossPermissions.Current.RequestPermissionsAsync(new [] { p });
+                    //Best practice to always check that the key exists
+                    if (results.ContainsKey(p))
+                        status = results[p];
+                }
+
+                if (status == PermissionStatus.Granted)
+                {
+                    await callBack();
+                }
+                else if (status != PermissionStatus.Unknown)
+                {
+                    throw new Exception("Could not obtain permissions");
+                }
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Pribedor.InspectionModels
+{
+    public interface IInspectionComponent
+    {
+        string Name { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Pribedor.InspectionModels
+{
+    public class SectionPreviewModel: IInspectionComponent
+    {
+        public string Name { get; set; }
+    }
+}

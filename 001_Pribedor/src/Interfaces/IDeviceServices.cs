@@ -1,0 +1,10 @@
+using System;
+
+namespace Pribedor.Interfaces
+{
+    public interface IDeviceServices
+    {
+        void Vibrate();
+        Version GetSystemVersion();
+    }
+}

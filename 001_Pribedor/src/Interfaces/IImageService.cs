@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Pribedor.Interfaces
+{
+    public interface IImageService
+    {
+        Task<byte[]> ResizeImage(byte[] imageData, int maxWidth, int maxHeight);
+    }
+}

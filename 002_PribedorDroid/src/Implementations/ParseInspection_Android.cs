@@ -1,0 +1,31 @@
+using Pribedor.Interfaces;
+using Pribedor.Utils;
+using System;
+using System.Threading.Tasks;
+using System.Xml;
+
+
+using System.IO;
+
+namespace Pribedor.Droid.Implementations
+{
+    public class ParseInspection_Android : IParseInspection
+    {
+        public async Task<long> ParseAsync(string filename, Func<object, Task> callBack, long dbIndex)
+        {
+            using (StreamReader reader = new StreamReader(filename))
+            {
+                XmlReaderSettings settings = new XmlReaderSettings();
+                settings.Async = true;
+
+                using (XmlReader obj = XmlReader.Create(reader, settings))
+                {
+                    return await Pribedor.Utils.ParseInspection.Parse(obj, async val =>
+                    {
+                        await callBack(val);
+                    }, dbIndex);
+                }
+            }
+        }
+    }
+}
