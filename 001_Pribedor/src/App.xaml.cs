@@ -96,7 +96,7 @@ namespace Pribedor
 				Pribedor.Globals.Globals.State.SaveState = Reflection.Deserialize<SaveStateModel>(data);
 				// On Windows the state is still loaded but nothing is marked for restore; None is
 				// what OnSleep stores for the start page.
-				if (Pribedor.Globals.Globals.State.SaveState.View != ViewModelLocator.AppPages.None && CrossDeviceInfo.Current.Platform != Platform.Windows)
+				if (Pribedor.Globals.Globals.State.SaveState.View != ViewModelLocator.AppPages.None && CrossDeviceInfo.Current.Platform != Plugin.DeviceInfo.Abstractions.Platform.Windows)
 				{
 					switch (Pribedor.Globals.Globals.State.SaveState.View)
 					{

@@ -2,7 +2,6 @@
  * Looks up XAML text by key in the app's embedded string resources. A missing entry yields the key
  * itself, and a missing key yields an empty string.
  */
-using Pribedor.Resources;
 using System;
 using System.Globalization;
 using System.Resources;

@@ -226,7 +226,7 @@ namespace Pribedor.Globals
                 using (var releaser = await db.LockAsync.LockAsync())
                 {
                     headings = await db.HeadingModels
-                        .Where(w => w.FormModelID == form.FormModelID && w.HeadingType == HeadingTypes.Heading)
+                        .Where(w => w.FormModelID == form.FormModelID && w.HeadingType == (int)ParseInspection.eHeadingType.Narrative)
                         .OrderBy(n => n.Index)
                         .ToListAsync();
                 }

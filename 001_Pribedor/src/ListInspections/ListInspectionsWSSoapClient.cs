@@ -3,6 +3,10 @@ namespace Pribedor.ListInspections {
     using System.ComponentModel;
     using System.ServiceModel;
     using System.Threading;
+    using CredentialsWS = Pribedor.PribedorListInspections.IUserAccountsCredentials;
+    using InspectionsWS = Pribedor.PribedorListInspections.IListInspectionsInspections;
+    using InspectionObjectWS = Pribedor.PribedorListInspections.IListInspectionsInspectionObject;
+    using ReturnConditionWS = Pribedor.PribedorListInspections.IListInspectionsReturnCondition;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

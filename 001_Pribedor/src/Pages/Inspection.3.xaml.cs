@@ -2,16 +2,10 @@ using Pribedor.Controls;
 using Pribedor.CustomRenderer;
 using Xamarin.Forms;
 using Xamarin.Forms.PlatformConfiguration;
-using Xamarin.Forms.PlatformConfiguration.iOSSpecific;
 using Xamarin.Forms.Xaml;
-using Pribedor.Questions;
-using Pribedor.ValueCells;
-using Pribedor.Timers;
-using Pribedor.Reports.Helper;
 
 namespace Pribedor.Pages
 {
-	[XamlCompilation (XamlCompilationOptions.Compile)]
 	public partial class Inspection : MasterDetailPage
 	{
 		private object CreateFormCell ()

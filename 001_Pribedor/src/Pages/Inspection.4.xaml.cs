@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Pribedor.Pages
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class Inspection : MasterDetailPage
     {
         private static ViewCell CreateGroupHeaderCell()

@@ -75,13 +75,5 @@ namespace Pribedor.Pages
 				return cell;
 			});
 		}
-
-		private IValueConverter FindConverter(string key)
-		{
-			object value;
-			if (Resources != null && Resources.TryGetValue(key, out value))
-				return (IValueConverter)value;
-			return (IValueConverter)Application.Current.Resources[key];
-		}
 	}
 }

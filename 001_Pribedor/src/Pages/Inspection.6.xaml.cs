@@ -86,13 +86,5 @@ namespace Pribedor.Pages
             cell.View = grid;
             return cell;
         }
-
-        private IValueConverter FindConverter(string key)
-        {
-            object value;
-            if (Resources != null && Resources.TryGetValue(key, out value))
-                return (IValueConverter)value;
-            return (IValueConverter)Application.Current.Resources[key];
-        }
     }
 }

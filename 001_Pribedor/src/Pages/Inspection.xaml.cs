@@ -1,6 +1,5 @@
 using Pribedor.ViewModels;
 using Pribedor.Utils;
-using Pribedor.Services;
 using Pribedor.Models;
 using System;
 using System.Linq;

@@ -7,9 +7,25 @@ namespace Pribedor.PribedorListInspections {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Web3DServices")]
     public partial class IUserAccountsCredentials : object, System.ComponentModel.INotifyPropertyChanged {
         
+        private string PasswordField;
+        
         private string PwHashField;
 
+        private string UserField;
+        
         private string UsernameField;
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Password {
+            get {
+                return this.PasswordField;
+            }
+            set {
+                this.PasswordField = value;
+                this.RaisePropertyChanged("Password");
+            }
+        }
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -20,6 +36,18 @@ namespace Pribedor.PribedorListInspections {
             set {
                 this.PwHashField = value;
                 this.RaisePropertyChanged("PwHash");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string User {
+            get {
+                return this.UserField;
+            }
+            set {
+                this.UserField = value;
+                this.RaisePropertyChanged("User");
             }
         }
 
@@ -58,6 +86,8 @@ namespace Pribedor.PribedorListInspections {
         
         private long bytesToDownloadField;
         
+        private IListInspectionsInspectionObject[] InspectionListField;
+        
         private IListInspectionsInspectionObject[] serverResponseField;
 
         /// <remarks/>
@@ -69,6 +99,18 @@ namespace Pribedor.PribedorListInspections {
             set {
                 this.bytesToDownloadField = value;
                 this.RaisePropertyChanged("bytesToDownload");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public IListInspectionsInspectionObject[] InspectionList {
+            get {
+                return this.InspectionListField;
+            }
+            set {
+                this.InspectionListField = value;
+                this.RaisePropertyChanged("InspectionList");
             }
         }
 
@@ -117,6 +159,10 @@ namespace Pribedor.PribedorListInspections {
         
         private System.Nullable<System.DateTime> followbyField;
         
+        private System.DateTime InspectionDateField;
+        
+        private string InspectionNameField;
+        
         private bool isVirginField;
         
         private double latitudeField;
@@ -125,17 +171,23 @@ namespace Pribedor.PribedorListInspections {
         
         private double longitudeField;
         
+        private string ManagementDataField;
+        
         private IListInspectionsInspectionObjectming_type ming_typeField;
         
         private System.Guid modelIDField;
         
         private string modelNameField;
         
+        private string NameField;
+        
         private System.Nullable<System.DateTime> pending_sens_dateField;
         
         private string pending_userField;
         
         private decimal pitchField;
+        
+        private IListInspectionsInspectionRecordType RecordTypeField;
         
         private decimal rollField;
         
@@ -146,6 +198,8 @@ namespace Pribedor.PribedorListInspections {
         private string secondary_userField;
         
         private int statusField;
+        
+        private modEnumStatusEnum StatusField;
         
         private IListInspectionsInspectionObjectussr_type ussr_typeField;
         
@@ -227,6 +281,30 @@ namespace Pribedor.PribedorListInspections {
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public System.DateTime InspectionDate {
+            get {
+                return this.InspectionDateField;
+            }
+            set {
+                this.InspectionDateField = value;
+                this.RaisePropertyChanged("InspectionDate");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string InspectionName {
+            get {
+                return this.InspectionNameField;
+            }
+            set {
+                this.InspectionNameField = value;
+                this.RaisePropertyChanged("InspectionName");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public bool isVirgin {
             get {
                 return this.isVirginField;
@@ -275,6 +353,18 @@ namespace Pribedor.PribedorListInspections {
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string ManagementData {
+            get {
+                return this.ManagementDataField;
+            }
+            set {
+                this.ManagementDataField = value;
+                this.RaisePropertyChanged("ManagementData");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public IListInspectionsInspectionObjectming_type ming_type {
             get {
                 return this.ming_typeField;
@@ -286,7 +376,7 @@ namespace Pribedor.PribedorListInspections {
         }
 
         /// <remarks/>
-        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="normalizedString")]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
         public System.Guid modelID {
             get {
                 return this.modelIDField;
@@ -306,6 +396,18 @@ namespace Pribedor.PribedorListInspections {
             set {
                 this.modelNameField = value;
                 this.RaisePropertyChanged("modelName");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string Name {
+            get {
+                return this.NameField;
+            }
+            set {
+                this.NameField = value;
+                this.RaisePropertyChanged("Name");
             }
         }
 
@@ -342,6 +444,18 @@ namespace Pribedor.PribedorListInspections {
             set {
                 this.pitchField = value;
                 this.RaisePropertyChanged("pitch");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public IListInspectionsInspectionRecordType RecordType {
+            get {
+                return this.RecordTypeField;
+            }
+            set {
+                this.RecordTypeField = value;
+                this.RaisePropertyChanged("RecordType");
             }
         }
 
@@ -402,6 +516,18 @@ namespace Pribedor.PribedorListInspections {
             set {
                 this.statusField = value;
                 this.RaisePropertyChanged("status");
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public modEnumStatusEnum Status {
+            get {
+                return this.StatusField;
+            }
+            set {
+                this.StatusField = value;
+                this.RaisePropertyChanged("Status");
             }
         }
 
@@ -549,6 +675,17 @@ namespace Pribedor.PribedorListInspections {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1038.0")]
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Web3DServices")]
+    public enum modEnumReturnBoolean {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("1")]
+        Item1,
+    }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1038.0")]
+    [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Web3DServices")]
@@ -559,6 +696,8 @@ namespace Pribedor.PribedorListInspections {
         private int statusField;
         
         private int transferIDField;
+        
+        private modEnumReturnBoolean ValueField;
 
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -597,6 +736,18 @@ namespace Pribedor.PribedorListInspections {
         }
         
         /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public modEnumReturnBoolean Value {
+            get {
+                return this.ValueField;
+            }
+            set {
+                this.ValueField = value;
+                this.RaisePropertyChanged("Value");
+            }
+        }
+        
+        /// <remarks/>
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.6.1038.0")]
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
 
@@ -608,10 +759,311 @@ namespace Pribedor.PribedorListInspections {
             }
         }
     }
+
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="IListInspections.InspectionRecordType", Namespace="http://schemas.datacontract.org/2004/07/Cloud3D_Services")]
+    public enum IListInspectionsInspectionRecordType {
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Pocket = 100,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Desktop = 200,
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="modEnum.StatusEnum", Namespace="http://schemas.datacontract.org/2004/07/Cloud3D_Services")]
+    public enum modEnumStatusEnum {
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Pending = 0,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Working = 1,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Complete = 2,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Finished = 3,
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="modEnum.ReturnValueEnum", Namespace="http://schemas.datacontract.org/2004/07/Cloud3D_Services")]
+    public enum modEnumReturnValueEnum {
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        OK = 0,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        SQLConnectFailed = 100,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ValidateFailed = 200,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Unknown = 300,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UserNameExists = 400,
+    }
 }
 
 namespace Pribedor.PribedorListInspections {
     
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [global::System.ServiceModel.ServiceContractAttribute(ConfigurationName="PribedorListInspections.IListInspections")]
+    [global::System.ServiceModel.XmlSerializerFormatAttribute()]
+    public interface IListInspections {
+        
+        // CODEGEN: Generating message contract since the wrapper name (GetInspectionsRequest) of message GetInspectionsRequest does not match the default value (GetInspections)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/GetInspections", ReplyAction="http://tempuri.org/IListInspections/GetInspectionsResponse")]
+        global::System.IAsyncResult BeginGetInspections(IUserAccountsCredentials CR, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        IListInspectionsInspections EndGetInspections(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (UpdateInspectionRequest) of message UpdateInspectionRequest does not match the default value (UpdateInspection)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/UpdateInspection", ReplyAction="http://tempuri.org/IListInspections/UpdateInspectionResponse")]
+        global::System.IAsyncResult BeginUpdateInspection(IUserAccountsCredentials CR, IListInspectionsInspectionObject Inspection, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        IListInspectionsReturnCondition EndUpdateInspection(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (TransferInitRequest) of message TransferInitRequest does not match the default value (TransferInit)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/TransferInit", ReplyAction="http://tempuri.org/IListInspections/TransferInitResponse")]
+        global::System.IAsyncResult BeginTransferInit(IUserAccountsCredentials CR, string DestinationURI, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        IListInspectionsReturnCondition EndTransferInit(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (UploadStreamRequest) of message UploadStreamRequest does not match the default value (UploadStream)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/UploadStream", ReplyAction="http://tempuri.org/IListInspections/UploadStreamResponse")]
+        global::System.IAsyncResult BeginUploadStream(byte[] stream, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        IListInspectionsReturnCondition EndUploadStream(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (DownloadStreamRequest) of message DownloadStreamRequest does not match the default value (DownloadStream)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/DownloadStream", ReplyAction="http://tempuri.org/IListInspections/DownloadStreamResponse")]
+        global::System.IAsyncResult BeginDownloadStream(global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        byte[] EndDownloadStream(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (UpdateInspectionStatusRequest) of message UpdateInspectionStatusRequest does not match the default value (UpdateInspectionStatus)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/UpdateInspectionStatus", ReplyAction="http://tempuri.org/IListInspections/UpdateInspectionStatusResponse")]
+        global::System.IAsyncResult BeginUpdateInspectionStatus(IUserAccountsCredentials CR, IListInspectionsInspectionObject Inspection, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        IListInspectionsReturnCondition EndUpdateInspectionStatus(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (FilesizeRequest) of message FilesizeRequest does not match the default value (Filesize)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/Filesize", ReplyAction="http://tempuri.org/IListInspections/FilesizeResponse")]
+        global::System.IAsyncResult BeginFilesize(IUserAccountsCredentials CR, string URI, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        long EndFilesize(global::System.IAsyncResult result);
+        
+        // CODEGEN: Generating message contract since the wrapper name (MaintenanceRequest) of message MaintenanceRequest does not match the default value (Maintenance)
+        [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="http://tempuri.org/IListInspections/Maintenance", ReplyAction="http://tempuri.org/IListInspections/MaintenanceResponse")]
+        global::System.IAsyncResult BeginMaintenance(IUserAccountsCredentials CR, global::System.AsyncCallback callback, object asyncState);
+        
+        /// <remarks/>
+        int EndMaintenance(global::System.IAsyncResult result);
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class GetInspectionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public GetInspectionsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public IListInspectionsInspections Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((IListInspectionsInspections)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class UpdateInspectionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public UpdateInspectionCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public IListInspectionsReturnCondition Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((IListInspectionsReturnCondition)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class TransferInitCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public TransferInitCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public IListInspectionsReturnCondition Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((IListInspectionsReturnCondition)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class UploadStreamCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public UploadStreamCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public IListInspectionsReturnCondition Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((IListInspectionsReturnCondition)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class DownloadStreamCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public DownloadStreamCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public byte[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((byte[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class UpdateInspectionStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public UpdateInspectionStatusCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public IListInspectionsReturnCondition Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((IListInspectionsReturnCondition)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class FilesizeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public FilesizeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public long Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((long)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    public partial class MaintenanceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        /// <remarks/>
+        public MaintenanceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <remarks/>
+        public int Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((int)(this.results[0]));
+            }
+        }
+    }
     
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

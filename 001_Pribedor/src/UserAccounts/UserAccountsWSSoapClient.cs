@@ -1,6 +1,8 @@
 namespace Pribedor.UserAccounts {
     using System;
     using System.ServiceModel;
+    using CredentialsWS = Pribedor.Web3dUserAccounts.IUserAccountsCredentials;
+    using LicenseReturnConditionWS = Pribedor.Web3dUserAccounts.IUserAccountsLicenseReturnCondition;
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -12,6 +12,12 @@ namespace Pribedor.Utils
 {
     public class ParseInspection
     {
+        /// <summary>
+        /// A heading's type, its T attribute: Narrative headings hold the subheadings that are
+        /// inspected, Lists headings only show in the preview.
+        /// </summary>
+        public enum eHeadingType { Narrative = 12, HeadingWithMultipleImages = 13, Lists = 25 }
+
         public static long DatabaseID { get { return m_dbID; } }
 
         static public async Task<long> Parse(XmlReader reader, Func<object, Task> callbackAction, long dbIndex)

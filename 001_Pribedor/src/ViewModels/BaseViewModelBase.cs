@@ -4,7 +4,6 @@ using System.Windows.Input;
 using Xamarin.Forms;
 using Pribedor.InspectionModels;
 using System.Runtime.CompilerServices;
-using Pribedor.GlobalsPCL;
 
 namespace Pribedor.ViewModels
 {

@@ -10,7 +10,6 @@ namespace Pribedor.ViewModels
   using System.Windows.Input;
   using GalaSoft.MvvmLight.Command;
   using Pribedor.Controllers;
-  using Pribedor.Globals;
   using Pribedor.InspectionModels;
   using Pribedor.Interfaces;
   using Pribedor.Models;

@@ -16,6 +16,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Xamarin.Forms;
 using Pribedor.Interfaces;
+using static Pribedor.Utils.ParseInspection;
 
 namespace Pribedor.ViewModels {
     public class InspectionViewModel : BaseViewModelBase {

@@ -23,36 +23,115 @@ namespace Pribedor.Web3dUserAccounts {
         rvNotFound = 4,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.microsoft.com/2003/10/Serialization/")]
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="modEnum.ReturnValueEnum", Namespace="http://schemas.datacontract.org/2004/07/Cloud3D_Services")]
     public enum modEnumReturnValueEnum {
         
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        OK = 0,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        SQLConnectFailed = 100,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ValidateFailed = 200,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Unknown = 300,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        UserNameExists = 400,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_ERROR,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_NORMAL,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_IGNORE,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_LOGIN_FAILED,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_FORBIDDEN,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_OPEN_MISSING,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_NOT_OPEN,
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.3752.0")]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://schemas.microsoft.com/2003/10/Serialization/")]
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="modEnum.LicenseEditionEnum", Namespace="http://schemas.datacontract.org/2004/07/Cloud3D_Services")]
     public enum modEnumLicenseEditionEnum {
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_NONE,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_TRIAL,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_BASIC,
         
+        [System.Runtime.Serialization.EnumMemberAttribute()]
         E_FULL,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        OMFocus = 100,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        OMFull = 200,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        RWFocus = 300,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        RWFull = 400,
+    }
+    
+    /// <remarks/>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [global::System.Runtime.Serialization.DataContractAttribute(Name="modEnum.LicenseReturnValueEnum", Namespace="http://schemas.datacontract.org/2004/07/Cloud3D_Services")]
+    public enum modEnumLicenseReturnValueEnum {
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Success = 0,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        SQLConnectFailed = 100,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        AccountDoesNotExist = 200,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ConnectToLicServerFailed = 250,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        ErrorFromLicServer = 260,
+        
+        /// <remarks/>
+        [global::System.Runtime.Serialization.EnumMemberAttribute()]
+        Unknown = 300,
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -67,6 +146,14 @@ namespace Pribedor.Web3dUserAccounts {
         private string EmailField;
         
         private string HashedPasswordField;
+        
+        private string IDField;
+        
+        private string InspectorIDField;
+        
+        private string PasswordField;
+        
+        private string UserField;
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -117,6 +204,58 @@ namespace Pribedor.Web3dUserAccounts {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ID {
+            get {
+                return this.IDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.IDField, value) != true)) {
+                    this.IDField = value;
+                    this.RaisePropertyChanged("ID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string InspectorID {
+            get {
+                return this.InspectorIDField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.InspectorIDField, value) != true)) {
+                    this.InspectorIDField = value;
+                    this.RaisePropertyChanged("InspectorID");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Password {
+            get {
+                return this.PasswordField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.PasswordField, value) != true)) {
+                    this.PasswordField = value;
+                    this.RaisePropertyChanged("Password");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string User {
+            get {
+                return this.UserField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.UserField, value) != true)) {
+                    this.UserField = value;
+                    this.RaisePropertyChanged("User");
+                }
+            }
+        }
+        
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
@@ -137,6 +276,16 @@ namespace Pribedor.Web3dUserAccounts {
         private IUserAccountsCredentials InformationField;
         
         private dbQueryReturnValueEnum ReturnValueField;
+        
+        private string DescriptionField;
+        
+        private bool LeaseField;
+        
+        private System.DateTime LeaseDateField;
+        
+        private string LicenseKeyField;
+        
+        private Pribedor.Web3dUserAccounts.modEnumLicenseReturnValueEnum ValueField;
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -174,6 +323,71 @@ namespace Pribedor.Web3dUserAccounts {
             }
         }
         
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Description {
+            get {
+                return this.DescriptionField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.DescriptionField, value) != true)) {
+                    this.DescriptionField = value;
+                    this.RaisePropertyChanged("Description");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Lease {
+            get {
+                return this.LeaseField;
+            }
+            set {
+                if ((this.LeaseField.Equals(value) != true)) {
+                    this.LeaseField = value;
+                    this.RaisePropertyChanged("Lease");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime LeaseDate {
+            get {
+                return this.LeaseDateField;
+            }
+            set {
+                if ((this.LeaseDateField.Equals(value) != true)) {
+                    this.LeaseDateField = value;
+                    this.RaisePropertyChanged("LeaseDate");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LicenseKey {
+            get {
+                return this.LicenseKeyField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.LicenseKeyField, value) != true)) {
+                    this.LicenseKeyField = value;
+                    this.RaisePropertyChanged("LicenseKey");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Pribedor.Web3dUserAccounts.modEnumLicenseReturnValueEnum Value {
+            get {
+                return this.ValueField;
+            }
+            set {
+                if ((this.ValueField.Equals(value) != true)) {
+                    this.ValueField = value;
+                    this.RaisePropertyChanged("Value");
+                }
+            }
+        }
+        
         public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
         
         protected void RaisePropertyChanged(string propertyName) {
@@ -194,6 +408,10 @@ namespace Pribedor.Web3dUserAccounts {
         private string[] StorageAccountNamesField;
         
         private string[] StorageAccountPasswordsField;
+        
+        private System.Collections.ObjectModel.ObservableCollection<Pribedor.Web3dUserAccounts.IUserAccountsCredentials> AccountsListField;
+        
+        private Pribedor.Web3dUserAccounts.modEnumReturnValueEnum ResultField;
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
@@ -227,6 +445,32 @@ namespace Pribedor.Web3dUserAccounts {
                 if ((object.ReferenceEquals(this.StorageAccountPasswordsField, value) != true)) {
                     this.StorageAccountPasswordsField = value;
                     this.RaisePropertyChanged("StorageAccountPasswords");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.ObjectModel.ObservableCollection<Pribedor.Web3dUserAccounts.IUserAccountsCredentials> AccountsList {
+            get {
+                return this.AccountsListField;
+            }
+            set {
+                if ((object.ReferenceEquals(this.AccountsListField, value) != true)) {
+                    this.AccountsListField = value;
+                    this.RaisePropertyChanged("AccountsList");
+                }
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Pribedor.Web3dUserAccounts.modEnumReturnValueEnum Result {
+            get {
+                return this.ResultField;
+            }
+            set {
+                if ((this.ResultField.Equals(value) != true)) {
+                    this.ResultField = value;
+                    this.RaisePropertyChanged("Result");
                 }
             }
         }

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+
+namespace Pribedor.Pages
+{
+	public partial class AddNarrativePage : ContentPage
+	{
+		public AddNarrativePage()
+		{
+			InitializeComponent();
+			NavigationPage.SetHasNavigationBar(this, false);
+			BindingContext = App.Locator.AddNarrative;
+		}
+	}
+}
