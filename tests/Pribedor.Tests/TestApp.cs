@@ -83,5 +83,31 @@ namespace Pribedor.Tests
 			await Until(() => list.InspectionsOnServer != null && list.InspectionsOnServer.Count > 0 && !list.InspectionsOnServer.Busy, "the server's inspections");
 			return list;
 		}
+
+		/// <summary>
+		/// Signs in, downloads the inspection afresh from the list (a copy left on the phone by another
+		/// test is deleted first) and opens it; ends on the inspection page at its first subheading.
+		/// </summary>
+		public static async Task<InspectionViewModel> OpenInspection(string file = "Maple-Street-12.rce")
+		{
+			var list = await SignIn();
+			var onPhone = list.PhoneInspections.FirstOrDefault(i => i.File == file);
+			if (onPhone != null)
+			{
+				await list.DeleteInspectionAsync(new Models.PribedorInspectionFile { PribedorInspectionFileID = onPhone.PribedorInspectionFileID });
+				list.RefreshCommand.Execute(null);
+				await Until(() => !list.IsRefreshing && !list.PhoneInspections.Any(i => i.File == file), "the old copy to go");
+			}
+			list.SelectedInspection = list.InspectionsOnServer.First(i => i.File == file);
+			await Answer("Yes");
+			await Until(() => list.PhoneInspections.Any(i => i.File == file) && !list.DownloadPaneVisible, "the download");
+
+			list.SelectedInspection = list.PhoneInspections.First(i => i.File == file);
+			list.OpenCommand.Execute(null);
+			await Until(() => CurrentPage is Inspection, "the inspection page");
+			var inspection = App.Locator.Inspection;
+			await Until(() => inspection.State.SelectedSubheading != null && inspection.State.MenuItems.Count > 0, "the first subheading");
+			return inspection;
+		}
 	}
 }

@@ -740,7 +740,7 @@ namespace Pribedor.ViewModels
                                 if (imgCallback.imageName == "CoverImage.jpg")
                                 {
                                     // rename the file
-                                    imgCallback.imageName = "CoverImage" + doc.PribedorInspectionFileID + ".jpg";
+                                    imgCallback.imageName = "CoverImage" + iFile.PribedorInspectionFileID + ".jpg";
                                     coverFile = imgCallback.imageName;
                                 }
                                 try

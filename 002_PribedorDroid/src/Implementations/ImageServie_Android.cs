@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Pribedor.Droid.Implementations.ImageServie_Android))]
 namespace Pribedor.Droid.Implementations
 {
     public class ImageServie_Android : Pribedor.Interfaces.IImageService

@@ -7,6 +7,7 @@ using System.Xml;
 
 using System.IO;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Pribedor.Droid.Implementations.ParseInspection_Android))]
 namespace Pribedor.Droid.Implementations
 {
     public class ParseInspection_Android : IParseInspection
