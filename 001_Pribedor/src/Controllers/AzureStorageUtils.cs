@@ -124,6 +124,8 @@ namespace Pribedor.Controllers
 
         private static CloudStorageAccount GetStorageAccount()
         {
+			if (Environment.GetEnvironmentVariable("PRIBEDOR_STORAGE") is string setting && setting.Length > 0)
+				return CloudStorageAccount.Parse(setting);
 			var account = "YOUR_STORAGE_ACCOUNT";
 			var key = "YOUR_STORAGE_ACCOUNT_KEY";
             var credentials = new StorageCredentials(account, key);
