@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# ./run.sh test    builds the solution and runs the tests
+# ./run.sh test    builds the solution and runs the tests (more arguments go to dotnet test)
 # ./run.sh start   builds and starts the app; each line of standard input is one touch
 # Both first start the back end's stand-ins on 127.0.0.1, Azurite (blob storage) and
 # InspectionServer (the sign-in and inspection services), point the app at them through
@@ -46,7 +46,7 @@ pids+=($!)
 wait_for InspectionServer "$services"
 
 if [ "$1" = test ]; then
-	dotnet test tests/Pribedor.Tests/Pribedor.Tests.csproj --no-build
+	dotnet test tests/Pribedor.Tests/Pribedor.Tests.csproj --no-build "${@:2}"
 else
 	dotnet stubs/AndroidHost/bin/Debug/net10.0/AndroidHost.dll
 fi

@@ -85,7 +85,7 @@ namespace AndroidHost
 		public static object Eval(object source, string path)
 		{
 			var probe = new Probe();
-			probe.SetBinding(Probe.ValueProperty, new Binding(path, source: source));
+			probe.SetBinding(Probe.ValueProperty, new Binding(Path(path), source: source));
 			return probe.GetValue(Probe.ValueProperty);
 		}
 
@@ -93,9 +93,12 @@ namespace AndroidHost
 		public static void Set(object source, string path, object value)
 		{
 			var probe = new Probe();
-			probe.SetBinding(Probe.ValueProperty, new Binding(path, BindingMode.OneWayToSource, source: source));
+			probe.SetBinding(Probe.ValueProperty, new Binding(Path(path), BindingMode.OneWayToSource, source: source));
 			probe.SetValue(Probe.ValueProperty, value);
 		}
+
+		/// <summary>A binding reads an index of an index only as a part of its own: a[1].[2].</summary>
+		static string Path(string path) => path.Replace("][", "].[");
 
 		class Probe : BindableObject
 		{

@@ -49,7 +49,10 @@ namespace AndroidHost
 							((ICommand)Host.Eval(viewModel, words[1])).Execute(words.Length > 2 ? Host.Eval(viewModel, words[2]) : null);
 							break;
 						case "answer":
-							Host.Answer(words.Length > 1 ? string.Join(" ", words.Skip(1)) : string.Empty);
+							if (Host.Questions.Count == 0)
+								Console.WriteLine("nothing to answer");
+							else
+								Host.Answer(words.Length > 1 ? string.Join(" ", words.Skip(1)) : string.Empty);
 							break;
 						default:
 							Console.WriteLine("unknown: " + words[0]);
