@@ -55,8 +55,21 @@ namespace AndroidHost
 			}
 			Application.Current = app;
 			app.DescendantAdded += (sender, e) => { Interlocked.Increment(ref _activity); Show(e.Element as Page); };
-			Show(app.MainPage);
-			Show(((NavigationPage)app.MainPage).CurrentPage);
+			var navigation = (NavigationPage)app.MainPage;
+			Show(navigation);
+			Show(navigation.CurrentPage);
+			// The page on top of the stack is the one on the screen: it appears, the one it covers
+			// or uncovers disappears.
+			var shown = navigation.CurrentPage;
+			((IPageController)navigation).SendAppearing();
+			EventHandler<NavigationEventArgs> switched = (sender, e) =>
+			{
+				((IPageController)shown).SendDisappearing();
+				shown = navigation.CurrentPage;
+				((IPageController)shown).SendAppearing();
+			};
+			navigation.Pushed += switched;
+			navigation.Popped += switched;
 			app.SendStart();
 			return app;
 		}
@@ -93,8 +106,8 @@ namespace AndroidHost
 		public static void Set(object source, string path, object value)
 		{
 			var probe = new Probe();
-			probe.SetBinding(Probe.ValueProperty, new Binding(Path(path), BindingMode.OneWayToSource, source: source));
 			probe.SetValue(Probe.ValueProperty, value);
+			probe.SetBinding(Probe.ValueProperty, new Binding(Path(path), BindingMode.OneWayToSource, source: source));
 		}
 
 		/// <summary>A binding reads an index of an index only as a part of its own: a[1].[2].</summary>

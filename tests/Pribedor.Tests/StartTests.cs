@@ -21,7 +21,8 @@ namespace Pribedor.Tests
 		[Fact]
 		public async Task SleepOnTheInspectionList_NextStartRestoresIt()
 		{
-			await TestApp.SignIn();
+			var list = await TestApp.SignIn();
+			list.InspectionGroups.Clear();
 
 			TestApp.App.SendSleep();
 			Assert.Contains("<View>InspectionSelection</View>", File.ReadAllText(Path.Combine(TestApp.Files, "SaveState.xml")));
@@ -29,6 +30,7 @@ namespace Pribedor.Tests
 			TestApp.Start(keepSavedState: true);
 			await TestApp.Until(() => TestApp.CurrentPage is InspectionSelectionPage, "the restored inspection list");
 			Assert.False(BaseViewModelBase.Restoring);
+			await TestApp.Until(() => list.InspectionsOnServer?.Count > 0, "the restored list to load");
 		}
 
 		[Fact]

@@ -33,7 +33,10 @@ namespace Pribedor.ViewModels
                         BaseViewModelBase.Restoring = false;
                     }
                     else
+                    {
                         BaseViewModelBase.Restoring = false;
+                        Init();
+                    }
                 }
                 else
                     Init();

@@ -3,6 +3,7 @@
  * page's own command, and its free text. Saving keeps the free text as the subheading's narrative
  * and rebuilds the combined narrative from both.
  */
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using GalaSoft.MvvmLight.Command;
@@ -27,7 +28,9 @@ namespace Pribedor.ViewModels
 			});
 			MessagingCenter.Subscribe<TapToEditViewModel>(this, "MenuAdded", sender =>
 			{
-				CombinedNarrative = BuildCombinedNarrative();
+				// The free text that the new choice was made from leaves the editor, or it would be said twice.
+				if (Narrative == State.MenuItems.Last().Text)
+					Narrative = string.Empty;
 				ShowPlaceholder();
 			});
 		}
@@ -42,15 +45,7 @@ namespace Pribedor.ViewModels
 			{
 				_narrative = value;
 				RaisePropertyChanged("Narrative");
-				CombinedNarrative = BuildCombinedNarrative();
 			}
-		}
-
-		private string _combinedNarrative = string.Empty;
-		public string CombinedNarrative
-		{
-			get { return _combinedNarrative; }
-			set { _combinedNarrative = value; RaisePropertyChanged("CombinedNarrative"); }
 		}
 
 		public MenuItemModel SelectedNarrativeComponent
@@ -59,10 +54,7 @@ namespace Pribedor.ViewModels
 			set
 			{
 				if (value != null)
-				{
 					App.Locator.Inspection.MenuClickedCommand.Execute(value);
-					CombinedNarrative = BuildCombinedNarrative();
-				}
 				RaisePropertyChanged("SelectedNarrativeComponent");
 			}
 		}
@@ -83,7 +75,7 @@ namespace Pribedor.ViewModels
 		{
 			var subheading = State.SelectedSubheading;
 			subheading.Narrative = Narrative;
-			subheading.VerboseCombinedNarrative = BuildCombinedNarrative();
+			subheading.VerboseCombinedNarrative = MenuText.BuildReportText(subheading, State.MenuItems, State.Doc.Properties, true, Narrative);
 			subheading.Changed = true;
 			using (var db = new PribedorDbContextAsync())
 			{
@@ -92,15 +84,8 @@ namespace Pribedor.ViewModels
 			}
 		}
 
-		private string BuildCombinedNarrative()
-		{
-			if (State.SelectedSubheading == null || State.Doc == null)
-				return string.Empty;
-			return MenuText.BuildReportText(State.SelectedSubheading, State.MenuItems, State.Doc.Properties, true, Narrative);
-		}
-
 		/// <summary>
-		/// A [___] in the text is selected in the editor, so that typing fills it in.
+		/// A [___] left in the free text is selected in the editor, so that typing fills it in.
 		/// </summary>
 		private void ShowPlaceholder()
 		{

@@ -57,7 +57,7 @@ namespace Pribedor.ViewModels
 
 		public ICommand RemoveImageCommand => new RelayCommand(async () =>
 		{
-			if (!CanEdit || ImagePath == null)
+			if (!CanEdit)
 				return;
 			DependencyService.Get<IFileSystem>().Delete(ImagePath);
 			Subheading.ImageFilename = string.Empty;

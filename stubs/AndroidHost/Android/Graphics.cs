@@ -1,7 +1,7 @@
 /*
  * Stand-in for Xamarin.Android's Android.Graphics API (BitmapFactory, Bitmap, Matrix), which can't
- * be had here: only the members that ImageServie_Android names. The decoding, sampling, rotating
- * and JPEG encoding are handed on to SkiaSharp.
+ * be had here: only the members that ImageServie_Android and PribedorImageTools_Android name. The
+ * decoding, sampling, scaling, rotating and JPEG encoding are handed on to SkiaSharp.
  */
 using System;
 using System.IO;
@@ -21,7 +21,12 @@ namespace Android.Graphics
 		}
 
 		public static Task<Bitmap> DecodeByteArrayAsync(byte[] data, int offset, int length, Options opts) =>
-			Task.FromResult(Decode(SKCodec.Create(new MemoryStream(data, offset, length)), opts));
+			Task.FromResult(DecodeByteArray(data, offset, length, opts));
+
+		public static Bitmap DecodeByteArray(byte[] data, int offset, int length, Options opts) =>
+			Decode(SKCodec.Create(new MemoryStream(data, offset, length)), opts);
+
+		public static Bitmap DecodeByteArray(byte[] data, int offset, int length) => DecodeByteArray(data, offset, length, null);
 
 		public static Bitmap DecodeFile(string pathName, Options opts) => Decode(SKCodec.Create(pathName), opts);
 
@@ -73,6 +78,10 @@ namespace Android.Graphics
 		public bool Compress(CompressFormat format, int quality, Stream stream) => _bitmap.Encode(stream, SKEncodedImageFormat.Jpeg, quality);
 
 		public Task<bool> CompressAsync(CompressFormat format, int quality, Stream stream) => Task.FromResult(Compress(format, quality, stream));
+
+		public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter) =>
+			new Bitmap(src._bitmap.Resize(src._bitmap.Info.WithSize(dstWidth, dstHeight),
+				filter ? new SKSamplingOptions(SKFilterMode.Linear, SKMipmapMode.Linear) : new SKSamplingOptions(SKFilterMode.Nearest)));
 
 		/// <summary>The part (x, y, width, height) of the source drawn through the matrix, moved back to the origin.</summary>
 		public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height, Matrix m, bool filter)
