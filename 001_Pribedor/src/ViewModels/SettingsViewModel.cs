@@ -18,6 +18,8 @@ namespace Pribedor.ViewModels
 			set
 			{
 				var settings = Globals.Globals.Settings.AppSettingsInfo;
+				if (settings.AutoSavePhotos == value)
+					return;
 				settings.AutoSavePhotos = value;
 				RaisePropertyChanged("AutoSavePhotos");
 				Save();
@@ -30,6 +32,8 @@ namespace Pribedor.ViewModels
 			set
 			{
 				var settings = Globals.Globals.Settings.AppSettingsInfo;
+				if (settings.VibrationOnTap == value)
+					return;
 				settings.VibrationOnTap = value;
 				RaisePropertyChanged("VibrationOnTap");
 				Save();
