@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Threading.Tasks;
+using Pribedor.CustomRenderer;
 using Pribedor.InspectionModels;
 using Pribedor.Pages;
 using Pribedor.ViewModels;
@@ -74,25 +75,16 @@ namespace Pribedor.Tests
 		[Theory]
 		[InlineData("Replace [___] feet of gutter.", true)]
 		[InlineData("Replace the gutter.", false)]
-		public async Task TapToEdit_AsksThePageToSelectABlankLeftInTheFreeText(string freeText, bool selected)
+		public async Task TapToEdit_SelectsABlankLeftInTheFreeText(string freeText, bool selected)
 		{
 			var inspection = await TestApp.OpenInspection();
 			var gutters = inspection.State.Subheadings.First(s => s.Name == "Gutters");
 			gutters.Narrative = freeText;
-			var asked = new object();
-			Page askedBy = null;
-			MessagingCenter.Subscribe<Page>(asked, "InitPlaceholder", page => askedBy = page);
-			try
-			{
-				inspection.TapToEditCommand.Execute(gutters);
 
-				await TestApp.Until(() => TestApp.CurrentPage is TapToEditPage && App.Locator.TapToEdit.Narrative == freeText, "tap to edit on Gutters");
-				Assert.Equal(selected, askedBy is TapToEditPage);
-			}
-			finally
-			{
-				MessagingCenter.Unsubscribe<Page>(asked, "InitPlaceholder");
-			}
+			inspection.TapToEditCommand.Execute(gutters);
+
+			await TestApp.Until(() => TestApp.CurrentPage is TapToEditPage && App.Locator.TapToEdit.Narrative == freeText, "tap to edit on Gutters");
+			Assert.Equal(selected ? "[___]" : "", TestApp.CurrentPage.FindByName<CustomEditor>("Editor").SelectedText);
 		}
 
 		[Fact]
