@@ -3,6 +3,7 @@
  * of the cell makers of the other parts, and the two cells of the drawer and the heading list.
  */
 using Pribedor.CustomRenderer;
+using Pribedor.ViewModels;
 using Xamarin.Forms;
 
 namespace Pribedor.Pages
@@ -59,7 +60,7 @@ namespace Pribedor.Pages
 			var label = new Label { TextColor = Color.Black, Margin = new Thickness(5) };
 			label.SetBinding(Label.TextProperty, "Name");
 			View = label;
-			Tapped += (sender, e) => headingListBackground.IsVisible = false;
+			Tapped += (sender, e) => ((InspectionViewModel)page.BindingContext).HeadingListVisible = false;
 		}
 	}
 }

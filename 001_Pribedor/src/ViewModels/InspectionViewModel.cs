@@ -925,7 +925,7 @@ namespace Pribedor.ViewModels {
                                 await db.InsertAsync(bookmark);
                                 await db.UpdateAsync(subheading);
 
-                                bookmark = await db.BookmarkModels.Where(n => n.Form == bookmark.Form && n.Heading == bookmark.Heading && n.Subheading == bookmark.Subheading).FirstOrDefaultAsync();
+                                bookmark = await db.BookmarkModels.Where(n => n.PribedorInspectionFileID == bookmark.PribedorInspectionFileID && n.Form == bookmark.Form && n.Heading == bookmark.Heading && n.Subheading == bookmark.Subheading).FirstOrDefaultAsync();
                                 State.Doc.Bookmarks.Add(bookmark);
 
                                 State.Doc.Bookmarks = (from n in State.Doc.Bookmarks
