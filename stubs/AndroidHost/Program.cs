@@ -4,11 +4,14 @@
  *   set <path> <text>    type text into the field bound to that path
  *   pick <path> <from>   choose the item at binding path <from> for <path> (a list row)
  *   run <command> [arg]  tap the button bound to that command; arg is a binding path
+ *   tap <path> [n]       tap the n-th button (from 0) shown for the item at that path, e.g. a row
+ *   hold <path> [n]      long-press it
  *   answer <button>      answer the open alert or action sheet
  * At the end of input the app is sent sleep.
  */
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Input;
@@ -48,6 +51,20 @@ namespace AndroidHost
 						case "run":
 							((ICommand)Host.Eval(viewModel, words[1])).Execute(words.Length > 2 ? Host.Eval(viewModel, words[2]) : null);
 							break;
+						case "tap":
+						case "hold":
+							var item = Host.Eval(viewModel, words[1]);
+							var button = Buttons(page).Where(b => b.BindingContext == item).ElementAt(words.Length > 2 ? int.Parse(words[2]) : 0);
+							if (words[0] == "tap")
+								((IButtonController)button).SendClicked();
+							else
+							{
+								// As the Android renderer of CustomButton does on a long click.
+								var custom = (Pribedor.CustomRenderer.CustomButton)button;
+								custom.LongPressCommand?.Execute(custom.LongPressCommandParameter);
+								custom.RaiseLongPressed();
+							}
+							break;
 						case "answer":
 							if (Host.Questions.Count == 0)
 								Console.WriteLine("nothing to answer");
@@ -79,6 +96,16 @@ namespace AndroidHost
 			}
 			foreach (var question in Host.Questions)
 				Print(question);
+		}
+
+		/// <summary>The buttons of the page, in the order they are laid out.</summary>
+		static IEnumerable<Button> Buttons(Element element)
+		{
+			if (element is Button button)
+				yield return button;
+			foreach (var child in ((IElementController)element).LogicalChildren)
+				foreach (var inner in Buttons(child))
+					yield return inner;
 		}
 
 		static void Show(Page page, object viewModel)
