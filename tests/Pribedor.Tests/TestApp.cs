@@ -51,11 +51,24 @@ namespace Pribedor.Tests
 		public static async Task Until(Func<bool> condition, string what, int seconds = 30)
 		{
 			var end = DateTime.Now.AddSeconds(seconds);
-			while (!condition())
+			while (!Holds(condition))
 			{
 				if (DateTime.Now > end)
 					throw new TimeoutException("Waited for " + what + "; page is " + CurrentPage?.GetType().Name + (Host.Questions.Count > 0 ? ", a question is open" : ""));
 				await Task.Delay(50);
+			}
+		}
+
+		/// <summary>The app changes its lists on other threads: a look in the middle of a change is "not yet".</summary>
+		static bool Holds(Func<bool> condition)
+		{
+			try
+			{
+				return condition();
+			}
+			catch (Exception e) when (e is NullReferenceException || e is ArgumentException || e is InvalidOperationException)
+			{
+				return false;
 			}
 		}
 
@@ -73,6 +86,8 @@ namespace Pribedor.Tests
 		public static async Task<InspectionSelectionViewModel> SignIn(string user = Inspector, string password = InspectorPassword)
 		{
 			Start();
+			// The list keeps what an earlier sign-in listed until this one's Init has loaded it anew.
+			App.Locator.InspectionSelection.UserInitialized = string.Empty;
 			var start = App.Locator.StartPage;
 			start.DisplayLoginCommand.Execute(null);
 			start.UserName = user;
@@ -80,7 +95,7 @@ namespace Pribedor.Tests
 			start.LoginCommand.Execute(null);
 			await Until(() => CurrentPage is InspectionSelectionPage, "the inspection list");
 			var list = App.Locator.InspectionSelection;
-			await Until(() => list.InspectionsOnServer != null && list.InspectionsOnServer.Count > 0 && !list.InspectionsOnServer.Busy, "the server's inspections");
+			await Until(() => list.UserInitialized == user && list.InspectionsOnServer.Count > 0 && !list.InspectionsOnServer.Busy, "the server's inspections");
 			return list;
 		}
 
