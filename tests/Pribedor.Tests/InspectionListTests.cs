@@ -232,6 +232,37 @@ namespace Pribedor.Tests
 			}
 		}
 
+		/// <summary>A subheading with only the first of the inspection's two rating choices: its second rating is hidden.</summary>
+		[Fact]
+		public async Task Download_OfASubheadingWithFewerChoicesThanRatings_HidesTheRatingsItLacks()
+		{
+			var list = await TestApp.SignIn();
+			await RemoveFromPhone(list, Harbor);
+			var blob = HarborBlob();
+			var whole = File.ReadAllText(DataFile(Harbor));
+			var second = whole.IndexOf("<M I=\"a4d2f6b8-91c3-4e57-8f0a-3b6d2c9e1f48\" S=\"2\"", whole.IndexOf("<N>Water Heater</N>"));
+			try
+			{
+				await blob.UploadTextAsync(whole.Substring(0, second) + whole.Substring(whole.IndexOf("</Ms>", second)));
+
+				await Download(list, Harbor);
+
+				using (var db = new PribedorDbContextAsync())
+				{
+					await db.Open();
+					var copy = (await OnPhone(Harbor)).Single();
+					var heater = await db.SubheadingModels.Where(s => s.PribedorInspectionFileID == copy.PribedorInspectionFileID && s.Name == "Water Heater").FirstAsync();
+					Assert.True(heater.Rating1Visible);
+					Assert.False(heater.Rating2Visible);
+				}
+			}
+			finally
+			{
+				await blob.UploadTextAsync(whole);
+				await RemoveFromPhone(list, Harbor);
+			}
+		}
+
 		[Fact]
 		public async Task Open_LoadsTheInspectionAndShowsItsPage()
 		{

@@ -25,6 +25,7 @@ namespace Pribedor.Tests
 		public async Task TrySample_SignsInAsTheSampleAccountThatCannotUpload()
 		{
 			TestApp.Start();
+			App.Locator.InspectionSelection.UserInitialized = string.Empty;
 
 			App.Locator.StartPage.OpenSampleCommand.Execute(null);
 
@@ -32,7 +33,8 @@ namespace Pribedor.Tests
 			var config = await Globals.Globals.GetConfig();
 			Assert.Equal("sample", config.Username);
 			Assert.Equal(TestApp.SampleCompany, config.CompanyID);
-			await TestApp.Until(() => !App.Locator.InspectionSelection.UploadEnabled, "upload to be off");
+			// Its list loads to the end, so that it can't race the next test's sign-in.
+			await TestApp.Until(() => !App.Locator.InspectionSelection.UploadEnabled && App.Locator.InspectionSelection.UserInitialized == "sample", "upload to be off and its list loaded");
 		}
 
 		[Fact]

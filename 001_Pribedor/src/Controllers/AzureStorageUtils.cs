@@ -81,12 +81,14 @@ namespace Pribedor.Controllers
                 }
 
                 await blob.PutBlockListAsync(blockIDs);
-
-                fileSystem.Close(fileStream);
             }
             catch (Exception exception)
             {
                 throw exception;
+            }
+            finally
+            {
+                fileSystem.Close(fileStream);
             }
 		}
 
@@ -107,9 +109,15 @@ namespace Pribedor.Controllers
                     var filePath = fileSystem.GetFilePath(file);
                     var stream = fileSystem.GetWriteStream(filePath);
 
-                    await blob.DownloadToStreamAsync(stream);
-                    await fileSystem.FlushWriteStream(stream);
-                    fileSystem.Close(stream);
+                    try
+                    {
+                        await blob.DownloadToStreamAsync(stream);
+                        await fileSystem.FlushWriteStream(stream);
+                    }
+                    finally
+                    {
+                        fileSystem.Close(stream);
+                    }
                 }
                 else
                 {
@@ -129,7 +137,7 @@ namespace Pribedor.Controllers
 			var account = "YOUR_STORAGE_ACCOUNT";
 			var key = "YOUR_STORAGE_ACCOUNT_KEY";
             var credentials = new StorageCredentials(account, key);
-            return new CloudStorageAccount(credentials, false);
+            return new CloudStorageAccount(credentials, true);
 		}
 
         private static async Task<CloudBlobContainer> GetContainer(string name, CloudBlobClient client, BlobContainerPublicAccessType accessType)

@@ -32,11 +32,12 @@ namespace Pribedor.Controllers
 
 			while (times < 3)
 			{
+				ListInspectionsClient pc = null;
 				try
 				{
 					var absoluteURL = await GetAbsoluteUrl(PribedorListInspectionsURL);
 
-					ListInspectionsClient pc = new ListInspectionsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
+					pc = new ListInspectionsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
 
 					var channel = (IListInspections)pc.InnerChannel;
 
@@ -49,6 +50,10 @@ namespace Pribedor.Controllers
 				catch (Exception ex)
 				{
 					bubbleUp = ex;
+				}
+				finally
+				{
+					pc?.Abort();
 				}
 
 				times++;
@@ -64,11 +69,12 @@ namespace Pribedor.Controllers
 
 			while (times < 3)
 			{
+				ListInspectionsClient pc = null;
 				try
 				{
                     var absoluteURL = await GetAbsoluteUrl(PribedorListInspectionsURL);
 
-					ListInspectionsClient pc = new ListInspectionsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
+					pc = new ListInspectionsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
 
 					var channel = (IListInspections)pc.InnerChannel;
 
@@ -81,6 +87,10 @@ namespace Pribedor.Controllers
 				catch (Exception ex)
 				{
 					bubbleUp = ex;
+				}
+				finally
+				{
+					pc?.Abort();
 				}
 
 				times++;

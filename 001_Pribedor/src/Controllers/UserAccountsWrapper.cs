@@ -28,11 +28,12 @@ namespace Pribedor.Controllers
 
 			while (times < 3)
 			{
+				UserAccountsClient pc = null;
 				try
 				{
                     var absoluteURL = await GetAbsoluteUrl(Web3dUserAccountsURL);
 
-                    UserAccountsClient pc = new UserAccountsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
+                    pc = new UserAccountsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
 
                     var channel = (IUserAccounts)pc.InnerChannel;
 					
@@ -42,6 +43,10 @@ namespace Pribedor.Controllers
 				catch (Exception ex)
 				{
 					bubbleUp = ex;
+				}
+				finally
+				{
+					pc?.Abort();
 				}
 
 				times++;
@@ -63,11 +68,12 @@ namespace Pribedor.Controllers
 
 			while (times < 3)
 			{
+				UserAccountsClient pc = null;
 				try
 				{
                     var absoluteURL = await GetAbsoluteUrl(Web3dUserAccountsURL);
 
-                    UserAccountsClient pc = new UserAccountsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
+                    pc = new UserAccountsClient(this.BasicHttpBindingObject, new EndpointAddress(absoluteURL));
 
                     var channel = (IUserAccounts)pc.InnerChannel;
 
@@ -77,6 +83,10 @@ namespace Pribedor.Controllers
 				catch (Exception ex)
 				{
 					bubbleUp = ex;
+				}
+				finally
+				{
+					pc?.Abort();
 				}
 
 				times++;

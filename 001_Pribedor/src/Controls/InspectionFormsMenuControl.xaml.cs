@@ -184,7 +184,8 @@ namespace Pribedor.Controls
                        Device.BeginInvokeOnMainThread(()
                        =>
                        {
-                           scrollForms.Content = grid;
+                           if (!cancelToken.IsCancellationRequested)
+                               scrollForms.Content = grid;
                        });
                    }
                    catch (Exception ex)

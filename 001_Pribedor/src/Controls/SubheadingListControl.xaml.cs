@@ -578,6 +578,8 @@ namespace Pribedor.Controls
 									// scrolling it into view.
 									Device.BeginInvokeOnMainThread(() =>
 									{
+										if (cancelToken.IsCancellationRequested)
+											return;
 										if (selectedLayout != null)
 										{
 											selectedLayout.LayoutChanged += SelectedLayout_LayoutChanged;

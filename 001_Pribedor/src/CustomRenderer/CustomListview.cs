@@ -18,7 +18,7 @@ namespace Pribedor.CustomRenderer
                     var itemsource = base.ItemsSource.GetEnumerator();
                     if (itemsource.MoveNext())
                     {
-                        var type = itemsource.Current.GetType();
+                        var type = itemsource.Current?.GetType();
 
                         try
                         {

@@ -35,9 +35,9 @@ namespace Pribedor.Models
             }
             set
             {
-                if(_SelectedForm!=null)
+                if(value!=null)
                 {
-                    SaveState.Form = _SelectedForm.Index;
+                    SaveState.Form = value.Index;
                 }
                 _SelectedForm = value;
                 RaisePropertyChanged("SelectedForm");

@@ -97,6 +97,7 @@ namespace Pribedor.Models
             catch (Exception e)
             {
                 Microsoft.AppCenter.Crashes.Crashes.TrackError(e);
+                throw;
             }
         }
         public async Task InsertAsync(object item)

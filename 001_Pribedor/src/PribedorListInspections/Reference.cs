@@ -1677,6 +1677,7 @@ namespace Pribedor.PribedorListInspections {
                 System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding();
                 result.MaxBufferSize = int.MaxValue;
                 result.MaxReceivedMessageSize = int.MaxValue;
+                result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
                 return result;
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
@@ -1684,7 +1685,7 @@ namespace Pribedor.PribedorListInspections {
         
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IListInspections)) {
-                return new System.ServiceModel.EndpointAddress("http://inspections-service.example/ListInspections.svc");
+                return new System.ServiceModel.EndpointAddress("https://inspections-service.example/ListInspections.svc");
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
         }

@@ -490,28 +490,28 @@ namespace Pribedor.Utils
                                     {
                                         subheading.Rating1Visible = true;
                                         subheading.Rating1Checked = subheading.MenuItems[0].Checked;
-                                        if (props.Ratings.Count > 1 && subheading.MenuItems[1].Name == SubStr(props.Ratings[1].Header, 15))
+                                        if (props.Ratings.Count > 1 && subheading.MenuItems.Count > 1 && subheading.MenuItems[1].Name == SubStr(props.Ratings[1].Header, 15))
                                         {
                                             subheading.Rating2Visible = true;
                                             subheading.Rating2Checked = subheading.MenuItems[1].Checked;
                                         }
                                         else
                                             subheading.Rating2Visible = false;
-                                        if (props.Ratings.Count > 2 && subheading.MenuItems[2].Name == SubStr(props.Ratings[2].Header, 15))
+                                        if (props.Ratings.Count > 2 && subheading.MenuItems.Count > 2 && subheading.MenuItems[2].Name == SubStr(props.Ratings[2].Header, 15))
                                         {
                                             subheading.Rating3Visible = true;
                                             subheading.Rating3Checked = subheading.MenuItems[2].Checked;
                                         }
                                         else
                                             subheading.Rating3Visible = false;
-                                        if (props.Ratings.Count > 3 && subheading.MenuItems[3].Name == SubStr(props.Ratings[3].Header, 15))
+                                        if (props.Ratings.Count > 3 && subheading.MenuItems.Count > 3 && subheading.MenuItems[3].Name == SubStr(props.Ratings[3].Header, 15))
                                         {
                                             subheading.Rating4Visible = true;
                                             subheading.Rating4Checked = subheading.MenuItems[3].Checked;
                                         }
                                         else
                                             subheading.Rating4Visible = false;
-                                        if (props.Ratings.Count > 4 && subheading.MenuItems[4].Name == SubStr(props.Ratings[4].Header, 15))
+                                        if (props.Ratings.Count > 4 && subheading.MenuItems.Count > 4 && subheading.MenuItems[4].Name == SubStr(props.Ratings[4].Header, 15))
                                         {
                                             subheading.Rating5Visible = true;
                                             subheading.Rating5Checked = subheading.MenuItems[4].Checked;

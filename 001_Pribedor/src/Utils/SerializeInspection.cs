@@ -102,65 +102,70 @@ namespace Pribedor.Utils
 
             XmlWriter myWriter = XmlWriter.Create(myFile, new XmlWriterSettings() { Async = true });
 
-            using (var db = new PribedorDbContextAsync())
+            try
             {
-                await db.Open();
-
-                DocModel doc = await db.DocModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).FirstAsync();
-                doc.Properties = await db.PropertiesModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).FirstAsync();
-                doc.Properties.Ratings = await db.RatingModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).OrderBy(o => o.RatingNumber).ToListAsync();
-                doc.Bookmarks = await db.BookmarkModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).ToListAsync();
-
-                await StartDoc(myWriter, doc); //generate Header
-
-
-                if (!string.IsNullOrEmpty(doc.CoverImageFile))
+                using (var db = new PribedorDbContextAsync())
                 {
-                    string path1 = fileSystem.GetFilePath(doc.CoverImageFile);
-                    byte[] coverImageRaw = fileSystem.Read(path1);
-                    await WriteTag(myWriter, C_CoverImage, coverImageRaw);
-                }
+                    await db.Open();
 
-                await SerializeProperties(myWriter, doc.Properties);
+                    DocModel doc = await db.DocModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).FirstAsync();
+                    doc.Properties = await db.PropertiesModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).FirstAsync();
+                    doc.Properties.Ratings = await db.RatingModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).OrderBy(o => o.RatingNumber).ToListAsync();
+                    doc.Bookmarks = await db.BookmarkModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).ToListAsync();
 
-                var forms = await db.FormModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).OrderBy(o => o.Index).ToListAsync();
+                    await StartDoc(myWriter, doc); //generate Header
 
-                await myWriter.WriteStartElementAsync(null, C_ElementForms, null);
 
-                foreach (var form in forms)
-                {
-                    form.Headings = await db.HeadingModels.Where(w => w.PribedorInspectionFileID == form.PribedorInspectionFileID && w.FormModelID == form.FormModelID).OrderBy(n => n.Index).ToListAsync();
-
-                    foreach (var heading in form.Headings)
+                    if (!string.IsNullOrEmpty(doc.CoverImageFile))
                     {
-                        heading.Subheadings = await db.SubheadingModels.Where(w => w.PribedorInspectionFileID == heading.PribedorInspectionFileID && w.HeadingModelID == heading.HeadingModelID).OrderBy(n => n.Index).ToListAsync();
-
-                        foreach (var subheading in heading.Subheadings)
-                        {
-                            subheading.MenuItems = await db.MenuItemModels.Where(w => w.PribedorInspectionFileID == subheading.PribedorInspectionFileID && w.SubheadingModelID == subheading.SubheadingModelID).OrderBy(n => n.Index).ToListAsync();
-                        }
+                        string path1 = fileSystem.GetFilePath(doc.CoverImageFile);
+                        byte[] coverImageRaw = fileSystem.Read(path1);
+                        await WriteTag(myWriter, C_CoverImage, coverImageRaw);
                     }
 
-                    await SerializeForm(myWriter, form);
+                    await SerializeProperties(myWriter, doc.Properties);
 
-                    form.Headings.Clear(); // to remove references.
+                    var forms = await db.FormModels.Where(w => w.PribedorInspectionFileID == Inspection.PribedorInspectionFileID).OrderBy(o => o.Index).ToListAsync();
+
+                    await myWriter.WriteStartElementAsync(null, C_ElementForms, null);
+
+                    foreach (var form in forms)
+                    {
+                        form.Headings = await db.HeadingModels.Where(w => w.PribedorInspectionFileID == form.PribedorInspectionFileID && w.FormModelID == form.FormModelID).OrderBy(n => n.Index).ToListAsync();
+
+                        foreach (var heading in form.Headings)
+                        {
+                            heading.Subheadings = await db.SubheadingModels.Where(w => w.PribedorInspectionFileID == heading.PribedorInspectionFileID && w.HeadingModelID == heading.HeadingModelID).OrderBy(n => n.Index).ToListAsync();
+
+                            foreach (var subheading in heading.Subheadings)
+                            {
+                                subheading.MenuItems = await db.MenuItemModels.Where(w => w.PribedorInspectionFileID == subheading.PribedorInspectionFileID && w.SubheadingModelID == subheading.SubheadingModelID).OrderBy(n => n.Index).ToListAsync();
+                            }
+                        }
+
+                        await SerializeForm(myWriter, form);
+
+                        form.Headings.Clear(); // to remove references.
+                    }
+
+                    await myWriter.WriteEndElementAsync();
+
+                    await SerializeBookmarks(myWriter, doc.Bookmarks);
+
+
+                    await EndDoc(myWriter); //generate footer
+
                 }
 
-                await myWriter.WriteEndElementAsync();
 
-                await SerializeBookmarks(myWriter, doc.Bookmarks);
+                await myWriter.FlushAsync();
 
-
-                await EndDoc(myWriter); //generate footer
-
+                await fileSystem.FlushWriteStream(myFile);
             }
-
-
-            await myWriter.FlushAsync();
-
-            await fileSystem.FlushWriteStream(myFile);
-
-            fileSystem.Close(myFile);
+            finally
+            {
+                fileSystem.Close(myFile);
+            }
         }
 
         public static async Task StartDoc(XmlWriter serializer, DocModel doc)

@@ -32,8 +32,7 @@ namespace Pribedor.ValueConverters
                     {
                         byte[] b2 = CameraUtils.ReduceImageSize((value as byte[]), CameraUtils.MaxImageSourceWidth);
 
-                        Stream s = new MemoryStream(b2);
-                        return ImageSource.FromStream(() => { return s; });
+                        return ImageSource.FromStream(() => { return new MemoryStream(b2); });
                     }
                     else
                     {

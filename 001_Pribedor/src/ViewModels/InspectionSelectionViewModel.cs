@@ -756,7 +756,7 @@ namespace Pribedor.ViewModels
                                 }
                                 catch
                                 {
-
+                                    throw;
                                 }
 
 

@@ -74,7 +74,7 @@ namespace Pribedor.ViewModels {
             get { return _title; }
             set {
                 _title = value;
-                RaisePropertyChanged("CanEditNote");
+                RaisePropertyChanged("Title");
             }
         }
 
@@ -878,12 +878,12 @@ namespace Pribedor.ViewModels {
                     if (NavMode.Value != eNavMode.Inspection)
                         SetNavMode(eNavMode.Inspection);
 
+                    if (_bookmarkBusy)
+                        return;
+
+                    _bookmarkBusy = true;
+
                     try {
-                        if (_bookmarkBusy)
-                            return;
-
-                        _bookmarkBusy = true;
-
                         FormModel form = State.SelectedForm;
                         HeadingModel heading = State.SelectedHeading;
                         SubheadingModel subheading = State.SelectedSubheading;
@@ -1513,57 +1513,9 @@ namespace Pribedor.ViewModels {
                     if (component != null) {
                         PreviewBusy = true;
 
-                        HeadingModel heading = component as HeadingModel;
-                        if (heading != null) {
-                            long formID = heading.FormModelID;
-                            FormModel form = (from n in State.Doc.Forms where n.FormModelID == formID select n).FirstOrDefault();
-                            if (State.SelectedForm != form) {
-                                Globals.Globals.DrawCancelToken.Cancel();
-                                Globals.Globals.DrawCancelToken = new CancellationTokenSource();
-
-                                State.SelectedForm = form;
-                                await LoadHeadings(Globals.Globals.DrawCancelToken.Token);
-                            }
-
-                            var list = from n in State.Headings where n.HeadingModelID == heading.HeadingModelID select n;
-                            HeadingModel h = null;
-                            if (list.Count() > 0)
-                                h = list.FirstOrDefault();
-                            else if (State.Headings.Count > 0)
-                                h = State.Headings[0];
-
-                            if (h != null)
-                                await LoadHeadings(Globals.Globals.DrawCancelToken.Token, false, moveTo: h);
-
-                            SetNavMode(eNavMode.Inspection);
-
-                        }
-
-                        if (component is SubheadingModel || component is SubheadingPreviewRatingsModel || component is SubheadingPreviewModel) {
-                            SubheadingModel subheading = component as SubheadingModel;
-
-                            if (subheading == null) {
-                                SubheadingPreviewRatingsModel sprm = component as SubheadingPreviewRatingsModel;
-                                if (sprm != null)
-                                    subheading = sprm.Subheading;
-                            }
-
-                            if (subheading == null) {
-                                SubheadingPreviewModel sprm = component as SubheadingPreviewModel;
-                                if (sprm != null)
-                                    subheading = sprm.Subheading;
-                            }
-
-                            if (subheading != null) {
-                                long headingID = subheading.HeadingModelID;
-
-                                List<HeadingModel> headings;
-                                using (PribedorDbContextAsync db = new PribedorDbContextAsync()) {
-                                    await db.Open();
-                                    headings = await db.HeadingModels.Where(n => n.HeadingModelID == headingID).ToListAsync();
-                                    heading = headings.FirstOrDefault();
-                                }
-
+                        try {
+                            HeadingModel heading = component as HeadingModel;
+                            if (heading != null) {
                                 long formID = heading.FormModelID;
                                 FormModel form = (from n in State.Doc.Forms where n.FormModelID == formID select n).FirstOrDefault();
                                 if (State.SelectedForm != form) {
@@ -1574,14 +1526,65 @@ namespace Pribedor.ViewModels {
                                     await LoadHeadings(Globals.Globals.DrawCancelToken.Token);
                                 }
 
-                                await LoadHeadings(Globals.Globals.DrawCancelToken.Token, false, heading);
-                                await LoadSubheadings(Globals.Globals.DrawCancelToken.Token, false, subheading);
+                                var list = from n in State.Headings where n.HeadingModelID == heading.HeadingModelID select n;
+                                HeadingModel h = null;
+                                if (list.Count() > 0)
+                                    h = list.FirstOrDefault();
+                                else if (State.Headings.Count > 0)
+                                    h = State.Headings[0];
+
+                                if (h != null)
+                                    await LoadHeadings(Globals.Globals.DrawCancelToken.Token, false, moveTo: h);
 
                                 SetNavMode(eNavMode.Inspection);
+
+                            }
+
+                            if (component is SubheadingModel || component is SubheadingPreviewRatingsModel || component is SubheadingPreviewModel) {
+                                SubheadingModel subheading = component as SubheadingModel;
+
+                                if (subheading == null) {
+                                    SubheadingPreviewRatingsModel sprm = component as SubheadingPreviewRatingsModel;
+                                    if (sprm != null)
+                                        subheading = sprm.Subheading;
+                                }
+
+                                if (subheading == null) {
+                                    SubheadingPreviewModel sprm = component as SubheadingPreviewModel;
+                                    if (sprm != null)
+                                        subheading = sprm.Subheading;
+                                }
+
+                                if (subheading != null) {
+                                    long headingID = subheading.HeadingModelID;
+
+                                    List<HeadingModel> headings;
+                                    using (PribedorDbContextAsync db = new PribedorDbContextAsync()) {
+                                        await db.Open();
+                                        headings = await db.HeadingModels.Where(n => n.HeadingModelID == headingID).ToListAsync();
+                                        heading = headings.FirstOrDefault();
+                                    }
+
+                                    long formID = heading.FormModelID;
+                                    FormModel form = (from n in State.Doc.Forms where n.FormModelID == formID select n).FirstOrDefault();
+                                    if (State.SelectedForm != form) {
+                                        Globals.Globals.DrawCancelToken.Cancel();
+                                        Globals.Globals.DrawCancelToken = new CancellationTokenSource();
+
+                                        State.SelectedForm = form;
+                                        await LoadHeadings(Globals.Globals.DrawCancelToken.Token);
+                                    }
+
+                                    await LoadHeadings(Globals.Globals.DrawCancelToken.Token, false, heading);
+                                    await LoadSubheadings(Globals.Globals.DrawCancelToken.Token, false, subheading);
+
+                                    SetNavMode(eNavMode.Inspection);
+                                }
                             }
                         }
-
-                        PreviewBusy = false;
+                        finally {
+                            PreviewBusy = false;
+                        }
                         SelectedPreviewComponent = null;
                     }
 

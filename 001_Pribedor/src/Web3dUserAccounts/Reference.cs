@@ -1195,6 +1195,7 @@ namespace Pribedor.Web3dUserAccounts {
                 System.ServiceModel.BasicHttpBinding result = new System.ServiceModel.BasicHttpBinding();
                 result.MaxBufferSize = int.MaxValue;
                 result.MaxReceivedMessageSize = int.MaxValue;
+                result.Security.Mode = System.ServiceModel.BasicHttpSecurityMode.Transport;
                 return result;
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
@@ -1202,7 +1203,7 @@ namespace Pribedor.Web3dUserAccounts {
         
         private static System.ServiceModel.EndpointAddress GetEndpointAddress(EndpointConfiguration endpointConfiguration) {
             if ((endpointConfiguration == EndpointConfiguration.BasicHttpBinding_IUserAccounts)) {
-                return new System.ServiceModel.EndpointAddress("http://useraccounts.example/UserAccounts.svc");
+                return new System.ServiceModel.EndpointAddress("https://useraccounts.example/UserAccounts.svc");
             }
             throw new System.InvalidOperationException(string.Format("Could not find endpoint with name \'{0}\'.", endpointConfiguration));
         }

@@ -129,7 +129,7 @@ namespace Pribedor.XamarinControls
             {
                 SetValue(SourceProperty, value);
                 OnPropertyChanged("Source");
-                string format = value.GetType().Name;
+                string format = value?.GetType().Name;
                 if (format == "FileImageSource")
                 {
                     FileImageSource tempsource = value as FileImageSource;

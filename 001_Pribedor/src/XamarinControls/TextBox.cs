@@ -5,7 +5,7 @@ namespace Pribedor.XamarinControls
 {
     public class TextBox : Entry, INotifyPropertyChanged
     {
-        public static readonly BindableProperty TurnOffAutocorrectProperty = BindableProperty.Create("TurnOffAutocorrect", typeof(bool), typeof(bool), false, BindingMode.OneWay,
+        public static readonly BindableProperty TurnOffAutocorrectProperty = BindableProperty.Create("TurnOffAutocorrect", typeof(bool), typeof(TextBox), false, BindingMode.OneWay,
                 null, (bindable, oldval, newval) => { ((TextBox)bindable).TurnOffAutocorrect = (bool)newval; });
 
         public bool TurnOffAutocorrect

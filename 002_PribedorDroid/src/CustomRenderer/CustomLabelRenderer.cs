@@ -16,18 +16,28 @@ namespace Pribedor.Droid.CustomRenderer
 
         }
 
+        private System.EventHandler<Android.Views.View.LongClickEventArgs> _longClick;
+        private System.EventHandler _click, _customClick;
+
         protected override void OnElementChanged(ElementChangedEventArgs<Label> e)
         {
             base.OnElementChanged(e);
 
-            if (!e.NewElement.GestureRecognizers.Any())
+            if (Control != null)
+            {
+                Control.LongClick -= _longClick;
+                Control.Click -= _click;
+                Control.Click -= _customClick;
+            }
+
+            if (e.NewElement == null || !e.NewElement.GestureRecognizers.Any())
                 return;
 
             if (e.NewElement.GestureRecognizers.Any(a => a.GetType() == typeof(LongPressGestureRecognizer)))
             {
                 if (e.NewElement != null && Control != null)
                 {
-                    Control.LongClick += (sCtrl, eCtrl) =>
+                    Control.LongClick += _longClick = (sCtrl, eCtrl) =>
                     {
                         if (sCtrl != null)
                         {
@@ -54,7 +64,7 @@ namespace Pribedor.Droid.CustomRenderer
             {
                 if (e.NewElement != null && Control != null)
                 {
-                    Control.Click += (sCtrl, eCtrl) =>
+                    Control.Click += _click = (sCtrl, eCtrl) =>
                     {
                         if (sCtrl != null)
                         {
@@ -78,7 +88,7 @@ namespace Pribedor.Droid.CustomRenderer
             {
                 if (e.NewElement != null && Control != null)
                 {
-                    Control.Click += (sCtrl, eCtrl) =>
+                    Control.Click += _customClick = (sCtrl, eCtrl) =>
                     {
                         if (sCtrl != null)
                         {

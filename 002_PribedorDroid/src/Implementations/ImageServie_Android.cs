@@ -26,7 +26,7 @@ namespace Pribedor.Droid.Implementations
             int sampleSize = 1;
             if (height > maxHeight || width > maxWidth)
             {
-                sampleSize = height > width ? height / maxHeight : width / maxWidth;
+                sampleSize = Math.Max(height / maxHeight, width / maxWidth);
             }
 
             options.InSampleSize = sampleSize;
@@ -58,13 +58,14 @@ namespace Pribedor.Droid.Implementations
             int sampleSize = 1;
             if (height > maxHeight || width > maxWidth)
             {
-                sampleSize = height > width ? height / maxHeight : width / maxWidth;
+                sampleSize = Math.Max(height / maxHeight, width / maxWidth);
             }
 
             options.InSampleSize = sampleSize;
             options.InJustDecodeBounds = false;
 
             Bitmap bitmap = BitmapFactory.DecodeFile(path, options);
+            Bitmap decoded = bitmap;
 
 
             using (Matrix matrix = new Matrix())
@@ -100,8 +101,8 @@ namespace Pribedor.Droid.Implementations
                             break;
 
                     }
-
-
+                    if (bitmap != decoded)
+                        decoded.Recycle();
 
                     bitmap.Compress(Bitmap.CompressFormat.Jpeg, 85, ms);
 
@@ -128,13 +129,14 @@ namespace Pribedor.Droid.Implementations
             int sampleSize = 1;
             if (height > maxHeight || width > maxWidth)
             {
-                sampleSize = height > width ? height / maxHeight : width / maxWidth;
+                sampleSize = Math.Max(height / maxHeight, width / maxWidth);
             }
 
             options.InSampleSize = sampleSize;
             options.InJustDecodeBounds = false;
 
             Bitmap bitmap = BitmapFactory.DecodeFile(originalPath, options);
+            Bitmap decoded = bitmap;
 
             string sdCard = Android.OS.Environment.DirectoryPictures;
 
@@ -177,6 +179,8 @@ namespace Pribedor.Droid.Implementations
                                         matrix, false);
                                 break;
                         }
+                        if (bitmap != decoded)
+                            decoded.Recycle();
 
                         var combinedPath = System.IO.Path.Combine(dictionary.Path, directory, fileName);
 
