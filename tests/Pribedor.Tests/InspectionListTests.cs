@@ -61,6 +61,28 @@ namespace Pribedor.Tests
 			await TestApp.Until(() => list.PhoneInspections.Any(i => i.File == file) && !list.DownloadPaneVisible, "the download");
 		}
 
+		/// <summary>
+		/// Signs in with no Harbor-Road-7 on the phone and runs the test while the server holds the
+		/// changed copy of its file; then the server has the whole file again and the phone none.
+		/// </summary>
+		static async Task WithHarborChanged(Func<string, string> change, Func<InspectionSelectionViewModel, Task> test)
+		{
+			var list = await TestApp.SignIn();
+			await RemoveFromPhone(list, Harbor);
+			var blob = HarborBlob();
+			var whole = File.ReadAllText(DataFile(Harbor));
+			try
+			{
+				await blob.UploadTextAsync(change(whole));
+				await test(list);
+			}
+			finally
+			{
+				await blob.UploadTextAsync(whole);
+				await RemoveFromPhone(list, Harbor);
+			}
+		}
+
 		static async Task<InspectionSelectionViewModel> SignInWithOnPhone(string file)
 		{
 			var list = await TestApp.SignIn();
@@ -203,14 +225,8 @@ namespace Pribedor.Tests
 		[Fact]
 		public async Task Download_OfAFileThatFailsToParse_IsRemovedAgainAndReported()
 		{
-			var list = await TestApp.SignIn();
-			await RemoveFromPhone(list, Harbor);
-			var blob = HarborBlob();
-			var whole = File.ReadAllText(DataFile(Harbor));
-			try
+			await WithHarborChanged(whole => whole.Substring(0, whole.IndexOf("<Forms>")), async list =>
 			{
-				await blob.UploadTextAsync(whole.Substring(0, whole.IndexOf("<Forms>")));
-
 				list.SelectedInspection = list.InspectionsOnServer.First(i => i.File == Harbor);
 				await TestApp.Answer("Yes");
 
@@ -225,26 +241,21 @@ namespace Pribedor.Tests
 					Assert.All(await db.PropertiesModels.ToListAsync(), p => Assert.Contains(p.PribedorInspectionFileID, files));
 					Assert.All(await db.RatingModels.ToListAsync(), r => Assert.Contains(r.PribedorInspectionFileID, files));
 				}
-			}
-			finally
-			{
-				await blob.UploadTextAsync(whole);
-			}
+			});
 		}
 
 		/// <summary>A subheading with only the first of the inspection's two rating choices: its second rating is hidden.</summary>
 		[Fact]
 		public async Task Download_OfASubheadingWithFewerChoicesThanRatings_HidesTheRatingsItLacks()
 		{
-			var list = await TestApp.SignIn();
-			await RemoveFromPhone(list, Harbor);
-			var blob = HarborBlob();
-			var whole = File.ReadAllText(DataFile(Harbor));
-			var second = whole.IndexOf("<M I=\"a4d2f6b8-91c3-4e57-8f0a-3b6d2c9e1f48\" S=\"2\"", whole.IndexOf("<N>Water Heater</N>"));
-			try
+			string WithoutTheSecondRating(string whole)
 			{
-				await blob.UploadTextAsync(whole.Substring(0, second) + whole.Substring(whole.IndexOf("</Ms>", second)));
+				var second = whole.IndexOf("<M I=\"a4d2f6b8-91c3-4e57-8f0a-3b6d2c9e1f48\" S=\"2\"", whole.IndexOf("<N>Water Heater</N>"));
+				return whole.Substring(0, second) + whole.Substring(whole.IndexOf("</Ms>", second));
+			}
 
+			await WithHarborChanged(WithoutTheSecondRating, async list =>
+			{
 				await Download(list, Harbor);
 
 				using (var db = new PribedorDbContextAsync())
@@ -255,12 +266,7 @@ namespace Pribedor.Tests
 					Assert.True(heater.Rating1Visible);
 					Assert.False(heater.Rating2Visible);
 				}
-			}
-			finally
-			{
-				await blob.UploadTextAsync(whole);
-				await RemoveFromPhone(list, Harbor);
-			}
+			});
 		}
 
 		[Fact]
