@@ -16,12 +16,12 @@ namespace Pribedor.Droid.CustomRenderer
             base.OnElementChanged(e);
             if (e.OldElement != null)
             {
-                ((e.OldElement as Pribedor.CustomRenderer.CustomEditor)).PropertyChanged -= CustomEditorRenderer_PropertyChanged;
+                e.OldElement.PropertyChanged -= CustomEditorRenderer_PropertyChanged;
 
             }
             if (e.NewElement != null)
             {
-                (e.NewElement as Pribedor.CustomRenderer.CustomEditor).PropertyChanged += CustomEditorRenderer_PropertyChanged;
+                e.NewElement.PropertyChanged += CustomEditorRenderer_PropertyChanged;
 
                 Control.InputType = Control.InputType | InputTypes.TextFlagCapSentences;
             }

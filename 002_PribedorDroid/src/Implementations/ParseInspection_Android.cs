@@ -19,9 +19,9 @@ namespace Pribedor.Droid.Implementations
                 XmlReaderSettings settings = new XmlReaderSettings();
                 settings.Async = true;
 
-                using (XmlReader obj = XmlReader.Create(reader, settings))
+                using (XmlReader xmlReader = XmlReader.Create(reader, settings))
                 {
-                    return await Pribedor.Utils.ParseInspection.Parse(obj, async val =>
+                    return await Pribedor.Utils.ParseInspection.Parse(xmlReader, async val =>
                     {
                         await callBack(val);
                     }, dbIndex);

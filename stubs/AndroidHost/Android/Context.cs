@@ -1,7 +1,7 @@
 /*
  * Stand-in for Xamarin.Android's Android.App.Application.Context, Android.Content.Context,
  * Android.OS.Environment and Java.IO.File, which can't be had here: only the members that
- * ImageServie_Android names. The app's external files live in the personal folder ($HOME).
+ * ImageService_Android names. The app's external files live in the personal folder ($HOME).
  */
 using System.IO;
 

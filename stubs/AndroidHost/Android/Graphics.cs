@@ -1,6 +1,6 @@
 /*
  * Stand-in for Xamarin.Android's Android.Graphics API (BitmapFactory, Bitmap, Matrix), which can't
- * be had here: only the members that ImageServie_Android and PribedorImageTools_Android name. The
+ * be had here: only the members that ImageService_Android and PribedorImageTools_Android name. The
  * decoding, sampling, scaling, rotating and JPEG encoding are handed on to SkiaSharp.
  */
 using System;

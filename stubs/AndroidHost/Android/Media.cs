@@ -1,6 +1,6 @@
 /*
  * Stand-in for Xamarin.Android's Android.Media API (ExifInterface, Orientation), which can't be had
- * here: only the members that ImageServie_Android names. The EXIF orientation is read through
+ * here: only the members that ImageService_Android names. The EXIF orientation is read through
  * SkiaSharp's codec, whose origins have the EXIF numbers.
  */
 using SkiaSharp;

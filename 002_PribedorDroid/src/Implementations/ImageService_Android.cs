@@ -5,10 +5,10 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 
-[assembly: Xamarin.Forms.Dependency(typeof(Pribedor.Droid.Implementations.ImageServie_Android))]
+[assembly: Xamarin.Forms.Dependency(typeof(Pribedor.Droid.Implementations.ImageService_Android))]
 namespace Pribedor.Droid.Implementations
 {
-    public class ImageServie_Android : Pribedor.Interfaces.IImageService
+    public class ImageService_Android : Pribedor.Interfaces.IImageService
     {
         public async Task<byte[]> ResizeImage(byte[] imageData, int maxWidth, int maxHeight)
         {
@@ -141,7 +141,7 @@ namespace Pribedor.Droid.Implementations
             string sdCard = Android.OS.Environment.DirectoryPictures;
 
             string newPath = "";
-            using (var dictionary = new Java.IO.File(Android.App.Application.Context.GetExternalFilesDir(sdCard), ""))
+            using (var picturesDirectory = new Java.IO.File(Android.App.Application.Context.GetExternalFilesDir(sdCard), ""))
             {
                 using (Matrix matrix = new Matrix())
                 {
@@ -182,10 +182,10 @@ namespace Pribedor.Droid.Implementations
                         if (bitmap != decoded)
                             decoded.Recycle();
 
-                        var combinedPath = System.IO.Path.Combine(dictionary.Path, directory, fileName);
+                        var combinedPath = System.IO.Path.Combine(picturesDirectory.Path, directory, fileName);
 
                         bitmap.Compress(Bitmap.CompressFormat.Jpeg, 85, ms);
-                        Directory.CreateDirectory(System.IO.Path.Combine(dictionary.Path, directory));
+                        Directory.CreateDirectory(System.IO.Path.Combine(picturesDirectory.Path, directory));
                         File.WriteAllBytes(combinedPath, ms.ToArray());
 
                         newPath = combinedPath;
