@@ -285,7 +285,7 @@ namespace Pribedor.Controllers
 										'z', 
 										'"'
 									};
-			var windIndex = 0;
+			var placeholderIndex = 0;
 
 			try
 			{
@@ -293,8 +293,8 @@ namespace Pribedor.Controllers
 				{
 					if (varText.Contains("[___]"))
 					{
-						windIndex = varText.IndexOf("[___]");
-						varText = varText.Substring(0, windIndex) + varToAdd + varText.Substring(windIndex + 5);
+						placeholderIndex = varText.IndexOf("[___]");
+						varText = varText.Substring(0, placeholderIndex) + varToAdd + varText.Substring(placeholderIndex + 5);
 						return true;
 					}
 
