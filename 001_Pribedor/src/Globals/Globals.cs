@@ -69,9 +69,9 @@ namespace Pribedor.Globals
                     {
                         await db.Open();
 
-                        var sets = await db.SettingsModels.FirstOrDefaultAsync();
-                        if (sets != null)
-                            Settings = sets;
+                        var savedSettings = await db.SettingsModels.FirstOrDefaultAsync();
+                        if (savedSettings != null)
+                            Settings = savedSettings;
 
                         // load the doc
                         State.Doc =

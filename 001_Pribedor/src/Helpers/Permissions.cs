@@ -7,17 +7,17 @@ namespace Pribedor.Helpers
 {
     public class Permissions
     {
-        public static async Task GetPermissions(Func<Task> callBack, Permission p)
+        public static async Task GetPermissions(Func<Task> callBack, Permission permission)
         {
             try
             {
-                var status = await CrossPermissions.Current.CheckPermissionStatusAsync(p);
+                var status = await CrossPermissions.Current.CheckPermissionStatusAsync(permission);
                 if (status != PermissionStatus.Granted)
                 {
-                    var results = await CrossPermissions.Current.RequestPermissionsAsync(new [] { p });
+                    var results = await CrossPermissions.Current.RequestPermissionsAsync(new [] { permission });
                     //Best practice to always check that the key exists
-                    if (results.ContainsKey(p))
-                        status = results[p];
+                    if (results.ContainsKey(permission))
+                        status = results[permission];
                 }
 
                 if (status == PermissionStatus.Granted)

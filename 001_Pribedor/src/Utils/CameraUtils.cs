@@ -125,14 +125,14 @@ namespace Pribedor.Utils
                 if (String.IsNullOrEmpty(folderName))
                 {
                     //Get the name of the folder
-                    var ds = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
-                    folderName = System.IO.Path.GetFileNameWithoutExtension(ds.Filename);
+                    var inspectionFile = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
+                    folderName = System.IO.Path.GetFileNameWithoutExtension(inspectionFile.Filename);
                 }
 
-                var folderE = await folder.CreateFolderAsync(folderName,
+                var inspectionFolder = await folder.CreateFolderAsync(folderName,
                     CreationCollisionOption.OpenIfExists);
 
-                IFile file = await folderE.CreateFileAsync(filename,
+                IFile file = await inspectionFolder.CreateFileAsync(filename,
                     CreationCollisionOption.ReplaceExisting);
                 await file.DeleteAsync();
             }
@@ -190,16 +190,16 @@ namespace Pribedor.Utils
             var ImageBytes = img;
             if (ImgTools != null)
             {
-                Xamarin.Forms.Size size1 = ImgTools.GetImageSize(ImageBytes);
+                Xamarin.Forms.Size imageSize = ImgTools.GetImageSize(ImageBytes);
 
                 //Now resize it to the maximum width
-                if (size1.Width > maxWidth)
+                if (imageSize.Width > maxWidth)
                 {
-                    double conversionRate = maxWidth / size1.Width;
+                    double conversionRate = maxWidth / imageSize.Width;
                     if (conversionRate > 0)
                     {
-                        double newWidth = (size1.Width * conversionRate);
-                        double newHeight = (size1.Height * conversionRate);
+                        double newWidth = (imageSize.Width * conversionRate);
+                        double newHeight = (imageSize.Height * conversionRate);
                         if (newHeight > 0)
                         {
 

@@ -46,9 +46,8 @@ namespace Pribedor.Utils
 
                                     if (reader.NodeType == XmlNodeType.Text)
                                     {
-                                        byte[] b = ParseBinaryData(reader);
                                         ImageCallbackModel image = new ImageCallbackModel();
-                                        image.bytes = b;
+                                        image.bytes = ParseBinaryData(reader);
                                         image.imageName = "CoverImage.jpg";
                                         await callbackAction(image);
                                     }
@@ -173,7 +172,7 @@ namespace Pribedor.Utils
             m_SubheadingOrder = 0;
             m_MenuOrder = 0;
 
-            form.OrderCounter = (decimal)m_FormOrder;
+            form.OrderCounter = m_FormOrder;
 
             m_FormModelID = m_dbID;
             form.FormModelID = m_FormModelID;
@@ -269,7 +268,7 @@ namespace Pribedor.Utils
             m_SubheadingOrder = 0;
             m_MenuOrder = 0;
 
-            heading.OrderCounter = (decimal)m_HeadingOrder;
+            heading.OrderCounter = m_HeadingOrder;
 
             m_HeadingModelID = m_dbID;
             heading.FormModelID = m_FormModelID;
@@ -369,7 +368,7 @@ namespace Pribedor.Utils
             m_SubheadingOrder += 1000;
             m_MenuOrder = 0;
 
-            subheading.OrderCounter = (decimal)m_SubheadingOrder;
+            subheading.OrderCounter = m_SubheadingOrder;
 
             m_SubheadingModelID = m_dbID;
             subheading.HeadingModelID = m_HeadingModelID;
@@ -419,9 +418,8 @@ namespace Pribedor.Utils
                                 await reader.ReadAsync();
                                 if (reader.NodeType == XmlNodeType.Text)
                                 {
-                                    byte[] b = ParseBinaryData(reader);
                                     ImageCallbackModel image = new ImageCallbackModel();
-                                    image.bytes = b;
+                                    image.bytes = ParseBinaryData(reader);
                                     image.imageName = subheading.ImageFilename;
                                     await callbackAction(image);
                                 }
@@ -568,7 +566,7 @@ namespace Pribedor.Utils
 
             m_MenuOrder += 1000;
 
-            menu.OrderCounter = (decimal)m_MenuOrder;
+            menu.OrderCounter = m_MenuOrder;
 
             m_MenuItemModelID = m_dbID;
             menu.SubheadingModelID = m_SubheadingModelID;

@@ -118,8 +118,8 @@ namespace Pribedor.Utils
 
                     if (!string.IsNullOrEmpty(doc.CoverImageFile))
                     {
-                        string path1 = fileSystem.GetFilePath(doc.CoverImageFile);
-                        byte[] coverImageRaw = fileSystem.Read(path1);
+                        string coverImagePath = fileSystem.GetFilePath(doc.CoverImageFile);
+                        byte[] coverImageRaw = fileSystem.Read(coverImagePath);
                         await WriteTag(myWriter, C_CoverImage, coverImageRaw);
                     }
 

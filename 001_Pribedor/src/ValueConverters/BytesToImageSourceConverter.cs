@@ -27,25 +27,25 @@ namespace Pribedor.ValueConverters
             {
                 if (value.GetType().Name.ToLower().Contains("byte") || value.GetType().Name.ToLower().Contains("byte[]"))
                 {
-                    byte[] b = (System.Byte[])value;
-                    if (b != null && b.Length > 0)
+                    byte[] bytes = (System.Byte[])value;
+                    if (bytes != null && bytes.Length > 0)
                     {
-                        byte[] b2 = CameraUtils.ReduceImageSize((value as byte[]), CameraUtils.MaxImageSourceWidth);
+                        byte[] reducedBytes = CameraUtils.ReduceImageSize(bytes, CameraUtils.MaxImageSourceWidth);
 
-                        return ImageSource.FromStream(() => { return new MemoryStream(b2); });
+                        return ImageSource.FromStream(() => { return new MemoryStream(reducedBytes); });
                     }
                     else
                     {
                         try
                         {
                             //Use the CoverImage from the inspection's folder
-                            var ds = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
+                            var inspectionFile = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
                             IFolder folder = FileSystem.Current.LocalStorage;
 
-                            var stIO = System.IO.Path.Combine(folder.Path, System.IO.Path.GetFileNameWithoutExtension(ds.Filename));
-                            stIO = System.IO.Path.Combine(stIO, "CoverImage.jpg");
+                            var imagePath = System.IO.Path.Combine(folder.Path, System.IO.Path.GetFileNameWithoutExtension(inspectionFile.Filename));
+                            imagePath = System.IO.Path.Combine(imagePath, "CoverImage.jpg");
 
-                            return ImageSource.FromFile(stIO);
+                            return ImageSource.FromFile(imagePath);
                         }
                         catch
                         {
@@ -55,18 +55,18 @@ namespace Pribedor.ValueConverters
                 }
                 else if (value.GetType().Name.ToLower().Contains("string"))
                 {
-                    var ds = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
+                    var inspectionFile = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
                     IFolder folder = FileSystem.Current.LocalStorage;
 
-                    var stIO = System.IO.Path.Combine(folder.Path, System.IO.Path.GetFileNameWithoutExtension(ds.Filename));
-                    stIO = System.IO.Path.Combine(stIO, (value as string));
+                    var imagePath = System.IO.Path.Combine(folder.Path, System.IO.Path.GetFileNameWithoutExtension(inspectionFile.Filename));
+                    imagePath = System.IO.Path.Combine(imagePath, (value as string));
 
-                    return ImageSource.FromFile(stIO);
+                    return ImageSource.FromFile(imagePath);
                 }
                 else
                 {
-                    Stream s = value as Stream;
-                    return ImageSource.FromStream(() => { return s; });
+                    Stream stream = value as Stream;
+                    return ImageSource.FromStream(() => { return stream; });
                 }
             }
             else
@@ -74,13 +74,13 @@ namespace Pribedor.ValueConverters
                 try
                 {
                     //Use the CoverImage from the inspection's folder if no image has been set
-                    var ds = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
+                    var inspectionFile = (Xamarin.Forms.Application.Current as App).BindingContext as PribedorInspectionFile;
                     IFolder folder = FileSystem.Current.LocalStorage;
 
-                    var stIO = System.IO.Path.Combine(folder.Path, System.IO.Path.GetFileNameWithoutExtension(ds.Filename));
-                    stIO = System.IO.Path.Combine(stIO, "CoverImage.jpg");
+                    var imagePath = System.IO.Path.Combine(folder.Path, System.IO.Path.GetFileNameWithoutExtension(inspectionFile.Filename));
+                    imagePath = System.IO.Path.Combine(imagePath, "CoverImage.jpg");
 
-                    return ImageSource.FromFile(stIO);
+                    return ImageSource.FromFile(imagePath);
                 }
                 catch
                 {
