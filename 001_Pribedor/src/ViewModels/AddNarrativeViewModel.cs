@@ -117,28 +117,28 @@ namespace Pribedor.ViewModels
 							await db.Open();
 
 							InspectionConfig config = await Globals.Globals.GetConfig();
-                            int c = 0;
+                            int index = 0;
                             if (State.MenuItems.Count != 0)
                             {
-                                c = State.MenuItems.Last().Index + 1;
+                                index = State.MenuItems.Last().Index + 1;
                             }
-							MenuItemModel m = new MenuItemModel
+							MenuItemModel menuItem = new MenuItemModel
 							{
 								PribedorInspectionFileID = State.SelectedSubheading.PribedorInspectionFileID,
 								SubheadingModelID = State.SelectedSubheading.SubheadingModelID,
 								Checked = true,
-                                Index = c,
+                                Index = index,
 								MenuItemModelID = config.dbIndex,
 								Name = Abbreviation,
 								Text = Narrative,
 								Visible = true
 							};
 
-							State.MenuItems.Add(m);
+							State.MenuItems.Add(menuItem);
 
 							State.MenuItems = new List<MenuItemModel>(State.MenuItems);
 
-							await db.InsertAsync(m);
+							await db.InsertAsync(menuItem);
 							config.dbIndex++;
 							if (config.dbIndex == Int64.MaxValue)
 							{

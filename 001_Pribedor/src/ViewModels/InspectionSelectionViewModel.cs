@@ -435,8 +435,7 @@ namespace Pribedor.ViewModels
             return;
           _uploadBusy = true;
           OpenUploadVisible = false;
-          var inspRec = SelectedPhoneInspection;
-          await Upload(inspRec);
+          await Upload(SelectedPhoneInspection);
           SelectedInspection = null;
           _uploadBusy = false;
         });
@@ -499,14 +498,14 @@ namespace Pribedor.ViewModels
     {
       await db.Open();
 
-      List<DocModel> doc = await db.DocModels.Where(w => w.PribedorInspectionFileID == inspFile.PribedorInspectionFileID).ToListAsync();
-      if (doc.Count > 0)
+      List<DocModel> docs = await db.DocModels.Where(w => w.PribedorInspectionFileID == inspFile.PribedorInspectionFileID).ToListAsync();
+      if (docs.Count > 0)
       {
-        DocModel docItem = doc[0];
+        DocModel docItem = docs[0];
         if (!string.IsNullOrEmpty(docItem.CoverImageFile))
         {
-          string tmp = fileSystem.GetFilePath(docItem.CoverImageFile);
-          fileSystem.Delete (tmp);
+          string path = fileSystem.GetFilePath(docItem.CoverImageFile);
+          fileSystem.Delete (path);
         }
       }
       var forms = await db.FormModels.Where(w => w.PribedorInspectionFileID == inspFile.PribedorInspectionFileID).OrderBy(o => o.FormModelID).ToListAsync();
@@ -524,8 +523,8 @@ namespace Pribedor.ViewModels
           {
             if (IsPlainFileName(subheading.ImageFilename))
             {
-              string tmp = fileSystem.GetFilePath(subheading.ImageFilename);
-                        fileSystem.Delete (tmp);
+              string path = fileSystem.GetFilePath(subheading.ImageFilename);
+                        fileSystem.Delete (path);
                     }
                 }
 
@@ -558,14 +557,14 @@ namespace Pribedor.ViewModels
           User = conf.Username,
           Password = conf.Password
         };
-        IListInspectionsInspections getList = await inspSVR.GetInspections(userCred);
+        IListInspectionsInspections inspections = await inspSVR.GetInspections(userCred);
 
-        List<InspectionOnServer> svrList = getList.InspectionList
+        List<InspectionOnServer> svrList = inspections.InspectionList
           .OrderBy(o => o.InspectionDate)
           .Select(s => new InspectionOnServer() { Name = s.Name, Filename = s.Name, InspectionStatus = s.Status.ToString(), SavedOn = s.InspectionDate })
           .ToList();
 
-        InspectionFileGroup tmp = new InspectionFileGroup("Inspections On Server");
+        InspectionFileGroup serverGroup = new InspectionFileGroup("Inspections On Server");
         foreach (var item in svrList)
         {
           InspectionFile iFile = new InspectionFile()
@@ -578,9 +577,9 @@ namespace Pribedor.ViewModels
             Status = item.InspectionStatus
           };
 
-          tmp.Add(iFile);
+          serverGroup.Add(iFile);
         }
-        InspectionsOnServer = tmp;
+        InspectionsOnServer = serverGroup;
         RaisePropertyChanged("InspectionsOnServer");
       }
       catch (Exception ex)
@@ -595,20 +594,20 @@ namespace Pribedor.ViewModels
 
 
 
-    public async Task DownloadBegin(InspectionOnServer File)
+    public async Task DownloadBegin(InspectionOnServer inspection)
     {
       try
       {
         DownloadCaption = "Downloading";
         DownloadPaneVisible = true;
         var conf = await Globals.Globals.GetConfig();
-        await AzureStorageUtils.Download(conf.CompanyID, File.Filename);
+        await AzureStorageUtils.Download(conf.CompanyID, inspection.Filename);
 
         DownloadCaption = "Preparing Inspection";
 
-        await PrepareDownloadedInspection(File, conf.CompanyID);
+        await PrepareDownloadedInspection(inspection, conf.CompanyID);
 
-        await UpdateInspectionStatus(File.Filename, modEnumStatusEnum.Working);
+        await UpdateInspectionStatus(inspection.Filename, modEnumStatusEnum.Working);
         await Refresh();
       }
       catch (Exception ex)
@@ -621,7 +620,7 @@ namespace Pribedor.ViewModels
       }
     }
 
-    private async Task PrepareDownloadedInspection(InspectionOnServer File, string CompanyID)
+    private async Task PrepareDownloadedInspection(InspectionOnServer inspection, string CompanyID)
     {
       var config = await Globals.Globals.GetConfig();
       // 2. put it in the database.
@@ -631,17 +630,15 @@ namespace Pribedor.ViewModels
                 PribedorInspectionFile iFile =
                   new PribedorInspectionFile()
                   {
-                    Filename = File.Filename,
-                    InspectionDate = File.SavedOn,
+                    Filename = inspection.Filename,
+                    InspectionDate = inspection.SavedOn,
                     DownloadedOn = DateTime.Now,
                     DownloadedBy = config.Username,
                     CompanyID = CompanyID
                   };
         await db.InsertAsync(iFile);
 
-        PribedorInspectionFile pfile = await db.InspectionFiles.Where(w => w.Filename == File.Filename).OrderByDescending(o => o.PribedorInspectionFileID).Take(1).FirstAsync();
-
-        iFile = pfile;
+        iFile = await db.InspectionFiles.Where(w => w.Filename == inspection.Filename).OrderByDescending(o => o.PribedorInspectionFileID).Take(1).FirstAsync();
 
 
 
@@ -662,9 +659,7 @@ namespace Pribedor.ViewModels
 
           IParseInspection parser = DependencyService.Get<IParseInspection>();
 
-          var myconfig = config;
-
-          long prevID = await parser.ParseAsync(fileSystem.GetFilePath(File.Filename), async element =>
+          long nextDbIndex = await parser.ParseAsync(fileSystem.GetFilePath(inspection.Filename), async element =>
           {
             if (element is DocModel)
             {
@@ -750,8 +745,8 @@ namespace Pribedor.ViewModels
                                 {
                                     if (IsPlainFileName(imgCallback.imageName))
                                     {
-                                        string pp = fileSystem.GetFilePath(imgCallback.imageName);
-                                        fileSystem.Write(pp, imgCallback.bytes);
+                                        string imagePath = fileSystem.GetFilePath(imgCallback.imageName);
+                                        fileSystem.Write(imagePath, imgCallback.bytes);
                                     }
                                 }
                                 catch
@@ -764,7 +759,7 @@ namespace Pribedor.ViewModels
                         }
           }, config.dbIndex);
 
-          myconfig.dbIndex = prevID;
+          config.dbIndex = nextDbIndex;
 
           if (forms.Count > 0)
             await db.InsertAllAsync(forms);
@@ -778,7 +773,7 @@ namespace Pribedor.ViewModels
             await db.InsertAllAsync(bookmarks);
 
           // need to save db id
-          await db.UpdateAsync(myconfig);
+          await db.UpdateAsync(config);
         }
         catch (Exception ex)
         {

@@ -608,11 +608,11 @@ namespace Pribedor.ViewModels {
 
                     if (menuItem.Checked) {
                         menuItem.Checked = false;
-                        List<MenuItemModel> childs = State.MenuItems;
-                        for (int i = childs.IndexOf(menuItem) + 1; i < childs.Count && childs[i].Level > menuItem.Level; i++) {
-                            childs[i].Checked = false;
-                            childs[i].Visible = false;
-                            listModified.Add(childs[i]);
+                        List<MenuItemModel> menuItems = State.MenuItems;
+                        for (int i = menuItems.IndexOf(menuItem) + 1; i < menuItems.Count && menuItems[i].Level > menuItem.Level; i++) {
+                            menuItems[i].Checked = false;
+                            menuItems[i].Visible = false;
+                            listModified.Add(menuItems[i]);
                         }
                         foreach (var hidden in State.MenuItemsObservable.Where(n => !n.Visible).ToList())
                             State.MenuItemsObservable.Remove(hidden);
@@ -621,24 +621,24 @@ namespace Pribedor.ViewModels {
                         if (menuItem.Summary != 0 && State.Doc.Properties.UseRatedSummary==false)
                             State.SelectedSubheading.Summary = menuItem.Summary;
                         menuItem.Checked = true;
-                        List<MenuItemModel> childs = State.MenuItems;
-                        int j = childs.IndexOf(menuItem) + 1;
-                        var numAdded = new List<MenuItemModel>();
-                        while (j < childs.Count && childs[j].Level > menuItem.Level) {
-                            if (childs[j].ParentMenuItemModelID == menuItem.MenuItemModelID) {
-                                childs[j].Visible = true;
-                                listModified.Add(childs[j]);
-                                numAdded.Add(childs[j]);
+                        List<MenuItemModel> menuItems = State.MenuItems;
+                        int j = menuItems.IndexOf(menuItem) + 1;
+                        var shownItems = new List<MenuItemModel>();
+                        while (j < menuItems.Count && menuItems[j].Level > menuItem.Level) {
+                            if (menuItems[j].ParentMenuItemModelID == menuItem.MenuItemModelID) {
+                                menuItems[j].Visible = true;
+                                listModified.Add(menuItems[j]);
+                                shownItems.Add(menuItems[j]);
                             }
                             j++;
                         }
-                        if (numAdded.Count > 0) {
+                        if (shownItems.Count > 0) {
                             int index = State.MenuItemsObservable.IndexOf(menuItem);
-                            foreach (var add in numAdded) {
+                            foreach (var shownItem in shownItems) {
                                 if (index == State.MenuItemsObservable.Count)
-                                    State.MenuItemsObservable.Add(add);
+                                    State.MenuItemsObservable.Add(shownItem);
                                 else
-                                    State.MenuItemsObservable.Insert(index + 1, add);
+                                    State.MenuItemsObservable.Insert(index + 1, shownItem);
                                 index++;
                             }
                         }
@@ -1144,8 +1144,8 @@ namespace Pribedor.ViewModels {
 
                 ObservableCollection<IInspectionComponent> preview = new ObservableCollection<IInspectionComponent>();
 
-                FormPreviewModel fp = new FormPreviewModel() { State = State, Form = State.SelectedForm };
-                preview.Add(fp);
+                FormPreviewModel formPreview = new FormPreviewModel() { State = State, Form = State.SelectedForm };
+                preview.Add(formPreview);
 
                 using (PribedorDbContextAsync db = new PribedorDbContextAsync()) {
                     await db.Open();
@@ -1454,8 +1454,7 @@ namespace Pribedor.ViewModels {
                         if (bookmark.Form != priorForm) {
                             List<FormModel> forms = await db.FormModels.Where(n => n.PribedorInspectionFileID == State.Doc.PribedorInspectionFileID && n.Index == bookmark.Form).ToListAsync();
                             if (forms.Count > 0) {
-                                FormModel f = forms[0];
-                                form = new FormPreviewModel() { Form = f, State = State };
+                                form = new FormPreviewModel() { Form = forms[0], State = State };
                                 preview.Add(form);
                             }
                         }
@@ -1471,8 +1470,8 @@ namespace Pribedor.ViewModels {
                         List<SubheadingModel> subheadings = await db.SubheadingModels.Where(n => n.HeadingModelID == heading.HeadingModelID && n.Index == bookmark.Subheading).ToListAsync();
                         if (subheadings.Count > 0) {
                             subheadings[0].VerboseCombinedNarrative = subheadings[0].VerboseCombinedNarrative + Environment.NewLine;
-                            SubheadingPreviewModel sp = new SubheadingPreviewModel() { Subheading = subheadings[0], ViewModelRef = this };
-                            preview.Add(sp);
+                            SubheadingPreviewModel subheadingPreview = new SubheadingPreviewModel() { Subheading = subheadings[0], ViewModelRef = this };
+                            preview.Add(subheadingPreview);
                         }
 
                         priorForm = bookmark.Form;
@@ -1527,14 +1526,14 @@ namespace Pribedor.ViewModels {
                                 }
 
                                 var list = from n in State.Headings where n.HeadingModelID == heading.HeadingModelID select n;
-                                HeadingModel h = null;
+                                HeadingModel moveToHeading = null;
                                 if (list.Count() > 0)
-                                    h = list.FirstOrDefault();
+                                    moveToHeading = list.FirstOrDefault();
                                 else if (State.Headings.Count > 0)
-                                    h = State.Headings[0];
+                                    moveToHeading = State.Headings[0];
 
-                                if (h != null)
-                                    await LoadHeadings(Globals.Globals.DrawCancelToken.Token, false, moveTo: h);
+                                if (moveToHeading != null)
+                                    await LoadHeadings(Globals.Globals.DrawCancelToken.Token, false, moveTo: moveToHeading);
 
                                 SetNavMode(eNavMode.Inspection);
 
@@ -1544,15 +1543,15 @@ namespace Pribedor.ViewModels {
                                 SubheadingModel subheading = component as SubheadingModel;
 
                                 if (subheading == null) {
-                                    SubheadingPreviewRatingsModel sprm = component as SubheadingPreviewRatingsModel;
-                                    if (sprm != null)
-                                        subheading = sprm.Subheading;
+                                    SubheadingPreviewRatingsModel ratingsPreview = component as SubheadingPreviewRatingsModel;
+                                    if (ratingsPreview != null)
+                                        subheading = ratingsPreview.Subheading;
                                 }
 
                                 if (subheading == null) {
-                                    SubheadingPreviewModel sprm = component as SubheadingPreviewModel;
-                                    if (sprm != null)
-                                        subheading = sprm.Subheading;
+                                    SubheadingPreviewModel subheadingPreview = component as SubheadingPreviewModel;
+                                    if (subheadingPreview != null)
+                                        subheading = subheadingPreview.Subheading;
                                 }
 
                                 if (subheading != null) {
@@ -1637,8 +1636,7 @@ namespace Pribedor.ViewModels {
                     CopyHeadingVisible = false;
                     try {
                         Busy = true;
-                        string _copyHeadingName = CopyHeadingName;
-                        var resultHeading = await CopyHeading(heading, _copyHeadingName);
+                        var resultHeading = await CopyHeading(heading, CopyHeadingName);
                         State.Doc.Bookmarks = await Globals.Globals.LoadBookmarks();
                         await LoadHeadings(Globals.Globals.DrawCancelToken.Token, moveTo: resultHeading);
                     }
@@ -1703,8 +1701,8 @@ namespace Pribedor.ViewModels {
                         config.dbIndex = 0;
                     foreach( var menu in subheading.MenuItems.ToList() ) {
                         menu.SubheadingModelID = subheading.SubheadingModelID;
-                        foreach( var forMenu in (from n in subheading.MenuItems where n.ParentMenuItemModelID==menu.MenuItemModelID select n)) {
-                            forMenu.ParentMenuItemModelID = config.dbIndex;
+                        foreach( var childMenu in (from n in subheading.MenuItems where n.ParentMenuItemModelID==menu.MenuItemModelID select n)) {
+                            childMenu.ParentMenuItemModelID = config.dbIndex;
                         }
                         menu.MenuItemModelID = config.dbIndex;
                         menu.Checked = false;
@@ -1791,8 +1789,7 @@ namespace Pribedor.ViewModels {
                     CopySubheadingVisible = false;
                     try {
                         Busy = true;
-                        string _copySubheadingName = CopySubheadingName;
-                        var resultSubheading = await CopySubheading(subheading, _copySubheadingName);
+                        var resultSubheading = await CopySubheading(subheading, CopySubheadingName);
                         State.Doc.Bookmarks = await Globals.Globals.LoadBookmarks();
                         await LoadSubheadings(Globals.Globals.DrawCancelToken.Token, moveTo:resultSubheading);
                     }
@@ -1845,8 +1842,8 @@ namespace Pribedor.ViewModels {
 
                 foreach (var menu in subheading.MenuItems.ToList()) {
                     menu.SubheadingModelID = subheading.SubheadingModelID;
-                    foreach (var forMenu in (from n in subheading.MenuItems where n.ParentMenuItemModelID == menu.MenuItemModelID select n)) {
-                        forMenu.ParentMenuItemModelID = config.dbIndex;
+                    foreach (var childMenu in (from n in subheading.MenuItems where n.ParentMenuItemModelID == menu.MenuItemModelID select n)) {
+                        childMenu.ParentMenuItemModelID = config.dbIndex;
                     }
                     menu.MenuItemModelID = config.dbIndex;
                     menu.Checked = false;
