@@ -69,7 +69,7 @@ namespace Pribedor.Controls
 
 		public object CommandParameter
 		{
-			get { return (object)GetValue(CommandParameterProperty); }
+			get { return GetValue(CommandParameterProperty); }
 			set { SetValue(CommandParameterProperty, value); }
 		}
 
@@ -141,12 +141,12 @@ namespace Pribedor.Controls
 					{
 						if (newValue != null)
 						{
-							var obj = bindable as SubheadingListControl;
-							var layout = FindSubheadingContainer(obj, newValue as SubheadingModel);
+							var control = bindable as SubheadingListControl;
+							var layout = FindSubheadingContainer(control, newValue as SubheadingModel);
 							if (layout != null)
 							{
 								layout.Children[0].BackgroundColor = Color.FromHex("#FF3389C7");
-								ScrollIntoView(obj, layout, true);
+								ScrollIntoView(control, layout, true);
 							}
 						}
 						if (oldValue != null && oldValue != newValue)
@@ -277,15 +277,15 @@ namespace Pribedor.Controls
             }
         }
 		/// <summary>
-		/// Adds one rating checkbox to rLayout at leftOffset: a white 20×20 square, a black 16×16
+		/// Adds one rating checkbox to ratingsGrid at leftOffset: a white 20×20 square, a black 16×16
 		/// square inset by 2, and a transparent 30×30 button on top. Callers step leftOffset by 38,
 		/// so rating 3 at 76 puts the squares at margins 81 and 83.
 		/// </summary>
 		void CreateRatingBox(double leftOffset, int rating, 
 		                     SubheadingModel subheading, 
-		                     Label nameLab, Grid rLayout)
+		                     Label nameLab, Grid ratingsGrid)
 		{
-			var bView = new BoxView
+			var checkBox = new BoxView
 			{
 				Margin = new Thickness(leftOffset + 5, 5, 0, 0),
 				Color = Color.White,
@@ -295,7 +295,7 @@ namespace Pribedor.Controls
 				HorizontalOptions = LayoutOptions.Start
 			};
 
-			var bView2 = new BoxView
+			var checkBoxInner = new BoxView
 			{
 				Margin = new Thickness(leftOffset + 7, 7, 0, 0),
 				Color = Color.Black,
@@ -308,7 +308,7 @@ namespace Pribedor.Controls
 			// Gives Rating1Checked to Rating5Checked. The binding has no source, so it resolves
 			// against the SubheadingModel that the grid inherits from its row layout.
 			var propName = "Rating" + rating.ToString() + "Checked";
-			bView2.SetBinding(VisualElement.IsVisibleProperty,
+			checkBoxInner.SetBinding(VisualElement.IsVisibleProperty,
 			                  new Binding(propName, BindingMode.OneWay,
 			            new TrueToFalseConverter(), null, null, null));
 
@@ -325,9 +325,9 @@ namespace Pribedor.Controls
 			};
 			ratingBtn.Clicked += Rating_Clicked;
 
-			rLayout.Children.Add(bView);
-			rLayout.Children.Add(bView2);
-			rLayout.Children.Add(ratingBtn);
+			ratingsGrid.Children.Add(checkBox);
+			ratingsGrid.Children.Add(checkBoxInner);
+			ratingsGrid.Children.Add(ratingBtn);
 		}
 
 		/// <summary>
@@ -362,12 +362,12 @@ namespace Pribedor.Controls
 								// Each row is a vertical stack bound to its SubheadingModel: name
 								// grid, optional ratings grid, summary label, then a grid holding
 								// the checked-items label.
-								foreach (var b in subheadings)
+								foreach (var subheading in subheadings)
 								{
-									var bLayout = new StackLayout()
+									var rowLayout = new StackLayout()
 									{
 										Padding = new Thickness(0, 2, 0, 2),
-										BindingContext = b,
+										BindingContext = subheading,
 										MinimumHeightRequest = 60
 									};
 
@@ -375,10 +375,10 @@ namespace Pribedor.Controls
 									// The selected row is created already highlighted and
 									// remembered so that it can be scrolled to once it has a real
 									// position.
-									if (b == SelectedItem)
+									if (subheading == SelectedItem)
 									{
 										back = Color.FromHex("#FF3389C7");
-										selectedLayout = bLayout;
+										selectedLayout = rowLayout;
 									}
 									var namelayout = new Grid
 									{
@@ -386,11 +386,11 @@ namespace Pribedor.Controls
 										BackgroundColor = back
 									};
 
-									bLayout.Children.Add(namelayout);
+									rowLayout.Children.Add(namelayout);
 									cancelToken.ThrowIfCancellationRequested();
 
 
-									var bView = new BoxView
+									var checkBox = new BoxView
 									{
 										Margin = new Thickness(5, 0, 0, 0),
 										HeightRequest = 20,
@@ -400,7 +400,7 @@ namespace Pribedor.Controls
 										HorizontalOptions = LayoutOptions.Start
 									};
 
-									var bView2 = new BoxView
+									var checkBoxInner = new BoxView
 									{
 										Margin = new Thickness(7, 0, 0, 0),
 										Color = Color.Black,
@@ -412,7 +412,7 @@ namespace Pribedor.Controls
 									// The inner black square, which marks the row as changed, has
 									// its visibility bound to the model's Changed property through
 									// TrueToFalseConverter.
-									bView2.SetBinding(VisualElement.IsVisibleProperty,
+									checkBoxInner.SetBinding(VisualElement.IsVisibleProperty,
 											  new Binding("Changed", BindingMode.OneWay,
 										new TrueToFalseConverter(), null, null, null));
 
@@ -427,8 +427,8 @@ namespace Pribedor.Controls
 									};
 									checkbutton.Clicked += SubheadingChecked_Clicked;
 
-									namelayout.Children.Add(bView);
-									namelayout.Children.Add(bView2);
+									namelayout.Children.Add(checkBox);
+									namelayout.Children.Add(checkBoxInner);
 									namelayout.Children.Add(checkbutton);
 
 
@@ -439,7 +439,7 @@ namespace Pribedor.Controls
 									var nameLab = new Label
 									{
 										TextColor = Color.White,
-										Text = b.Name,
+										Text = subheading.Name,
 										Margin = new Thickness(boxHeight + 2, 0, 0, 0),
 										LineBreakMode = LineBreakMode.WordWrap,
 										VerticalOptions = LayoutOptions.CenterAndExpand
@@ -453,34 +453,34 @@ namespace Pribedor.Controls
 
 
 									CustomButton nameButton;
-									Grid rLayout;
+									Grid ratingsGrid;
 									// The ratings grid is only created when ratings are enabled
 									// for the whole list and rating 1 is visible for this
 									// subheading; ratings 2–5 then each depend on their own flag.
-									if (Properties.RatingsVisible && b.Rating1Visible)
+									if (Properties.RatingsVisible && subheading.Rating1Visible)
 									{
-										rLayout = new Grid();
-										bLayout.Children.Add(rLayout);
+										ratingsGrid = new Grid();
+										rowLayout.Children.Add(ratingsGrid);
 									
-										if (b.Rating1Visible)
+										if (subheading.Rating1Visible)
 										{
-											CreateRatingBox(0, 1, b, nameLab, rLayout);
+											CreateRatingBox(0, 1, subheading, nameLab, ratingsGrid);
 										}
-										if (b.Rating2Visible)
+										if (subheading.Rating2Visible)
 										{
-											CreateRatingBox(38, 2, b, nameLab, rLayout);
+											CreateRatingBox(38, 2, subheading, nameLab, ratingsGrid);
 										}
-										if (b.Rating3Visible)
+										if (subheading.Rating3Visible)
 										{
-											CreateRatingBox(76, 3, b, nameLab, rLayout);
+											CreateRatingBox(76, 3, subheading, nameLab, ratingsGrid);
 										}
-										if (b.Rating4Visible)
+										if (subheading.Rating4Visible)
 										{
-											CreateRatingBox(114, 4, b, nameLab, rLayout);
+											CreateRatingBox(114, 4, subheading, nameLab, ratingsGrid);
 										}
-										if (b.Rating5Visible)
+										if (subheading.Rating5Visible)
 										{
-											CreateRatingBox(152, 5, b, nameLab, rLayout);
+											CreateRatingBox(152, 5, subheading, nameLab, ratingsGrid);
 										}
 
 
@@ -504,7 +504,7 @@ namespace Pribedor.Controls
 									SummaryLab.SetBinding(Label.TextProperty,
 											  new Binding("Summary", BindingMode.OneWay,
 										new Summary2StringConverter(), null, null, null));
-									bLayout.Children.Add(SummaryLab);
+									rowLayout.Children.Add(SummaryLab);
 
 
 									var itemsGrid = new Grid();
@@ -517,7 +517,7 @@ namespace Pribedor.Controls
 									// explicitly as its source.
 									itemsLabel.SetBinding(Label.TextProperty,
 											  new Binding("CheckedItemsString", BindingMode.OneWay,
-										null, null, null, b as object));
+										null, null, null, subheading));
 									
 									itemsGrid.Children.Add(itemsLabel);
 
@@ -533,7 +533,7 @@ namespace Pribedor.Controls
 									tapToEditButton.Clicked += TapToEditBtn_Clicked;
 									itemsGrid.Children.Add(tapToEditButton);
 
-									bLayout.Children.Add(itemsGrid);
+									rowLayout.Children.Add(itemsGrid);
 
 
 									// It is added last to the name grid with the same indent as
@@ -553,7 +553,7 @@ namespace Pribedor.Controls
 									namelayout.Children.Add(nameButton);
 
 
-									layout.Children.Add(bLayout);
+									layout.Children.Add(rowLayout);
 
 									cancelToken.ThrowIfCancellationRequested();
 								}
@@ -634,12 +634,12 @@ namespace Pribedor.Controls
 			{
 				if (sender != null && Command != null)
 				{
-					var obj = new SubheadingSelect()
+					var selection = new SubheadingSelect()
 					{
 						Context = (SubheadingModel)((Button)sender).BindingContext,
 						Mode = SubheadingSelect.ModeEnum.SubheadingChecked
 					};
-					Command.Execute(obj);
+					Command.Execute(selection);
 				}
 			}
 			catch (Exception error)
@@ -654,12 +654,12 @@ namespace Pribedor.Controls
 			{
 				if (sender != null && Command != null)
 				{
-					var obj = new SubheadingSelect()
+					var selection = new SubheadingSelect()
 					{
 						Context = (SubheadingModel)((Button)sender).BindingContext,
 						Mode = SubheadingSelect.ModeEnum.Edit
 					};
-					Command.Execute(obj);
+					Command.Execute(selection);
 				}
 			}
 			catch (Exception error)
@@ -674,12 +674,12 @@ namespace Pribedor.Controls
 			{
 				if (sender != null && Command != null)
 				{
-					var obj = new SubheadingSelect()
+					var selection = new SubheadingSelect()
 					{
 						Context = (SubheadingModel)((Button)sender).BindingContext,
 						Mode = SubheadingSelect.ModeEnum.Select
 					};
-					Command.Execute(obj);
+					Command.Execute(selection);
 				}
 			}
 			catch (Exception error)
@@ -694,12 +694,12 @@ namespace Pribedor.Controls
 			{
 				if (sender != null && Command != null)
 				{
-					var obj = new SubheadingSelect()
+					var selection = new SubheadingSelect()
 					{
 						Context = (SubheadingModel)((Button)sender).BindingContext,
 						Mode = SubheadingSelect.ModeEnum.LongPressed
 					};
-					Command.Execute(obj);
+					Command.Execute(selection);
 				}
 			}
 			catch (Exception error)
@@ -718,14 +718,14 @@ namespace Pribedor.Controls
 			{
 				if (sender != null && Command != null)
 				{
-					Button b = sender as Button;
-					var obj = new SubheadingSelect()
+					Button button = sender as Button;
+					var selection = new SubheadingSelect()
 					{
 						Context = (SubheadingModel)((Button)sender).BindingContext,
 						Mode = SubheadingSelect.ModeEnum.RatingChecked,
-						Value = int.Parse(b.ClassId)
+						Value = int.Parse(button.ClassId)
 					};
-					Command.Execute(obj);
+					Command.Execute(selection);
 				}
 			}
 			catch (Exception error)

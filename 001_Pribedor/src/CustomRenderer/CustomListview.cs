@@ -15,15 +15,13 @@ namespace Pribedor.CustomRenderer
             {
                 try
                 {
-                    var itemsource = base.ItemsSource.GetEnumerator();
-                    if (itemsource.MoveNext())
+                    var enumerator = base.ItemsSource.GetEnumerator();
+                    if (enumerator.MoveNext())
                     {
-                        var type = itemsource.Current?.GetType();
-
                         try
                         {
-                            if (itemsource.Current != null)
-                                base.ScrollTo(itemsource.Current, ScrollToPosition.Start, false);
+                            if (enumerator.Current != null)
+                                base.ScrollTo(enumerator.Current, ScrollToPosition.Start, false);
                         }
                         catch (Exception)
                         {

@@ -12,8 +12,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void SubheadingName_Tapped(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.Select
@@ -21,8 +20,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void SubheadingName_LongPressClicked(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.LongPressed
@@ -30,8 +28,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void Rating1_Tapped(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.RatingChecked,
@@ -40,8 +37,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void Rating2_Tapped(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.RatingChecked,
@@ -50,8 +46,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void Rating3_Tapped(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.RatingChecked,
@@ -60,8 +55,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void Rating4_Tapped(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.RatingChecked,
@@ -70,8 +64,7 @@ namespace Pribedor.DataTemplates {
         }
 
         void Rating5_Tapped(object sender, EventArgs e) {
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.RatingChecked,
@@ -81,8 +74,7 @@ namespace Pribedor.DataTemplates {
 
         void TapToEdit_Tapped(object sender, EventArgs e) {
             //subheading selected so go edit
-            Object obj = Parent.BindingContext;
-            var viewModel = (InspectionViewModel)obj;
+            var viewModel = (InspectionViewModel)Parent.BindingContext;
             viewModel.ProcessSubheadingSelect(new SubheadingSelect() {
                 Context = (InspectionModels.SubheadingModel)this.BindingContext,
                 Mode = SubheadingSelect.ModeEnum.Edit

@@ -20,7 +20,7 @@ namespace Pribedor.Gestures
         public static readonly BindableProperty CommandParameterProperty = BindableProperty.Create(propertyName: "CommandParameter", returnType: typeof(object), declaringType: typeof(LongPressGestureRecognizer), defaultValue: null, defaultBindingMode: BindingMode.TwoWay, propertyChanged: (bindable, oldvalue, newValue) => ((CustomTapGestureRecognizer)bindable).CommandParameter = newValue);
         public object CommandParameter
         {
-            get { return (object)GetValue(CommandParameterProperty); }
+            get { return GetValue(CommandParameterProperty); }
             set { SetValue(CommandParameterProperty, value); OnPropertyChanged("CommandParameter"); }
         }
 

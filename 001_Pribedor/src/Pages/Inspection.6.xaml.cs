@@ -59,7 +59,7 @@ namespace Pribedor.Pages
             checkBox.SetBinding(View.MarginProperty, new Binding("Level", converter: FindConverter("NarrativeCheckboxMarginConv")));
             grid.Children.Add(checkBox);
 
-            var checkMark = new BoxView
+            var checkBoxInner = new BoxView
             {
                 Color = Color.Black,
                 WidthRequest = 16,
@@ -67,9 +67,9 @@ namespace Pribedor.Pages
                 VerticalOptions = LayoutOptions.Center,
                 HorizontalOptions = LayoutOptions.Start
             };
-            checkMark.SetBinding(VisualElement.IsVisibleProperty, new Binding("Checked", converter: FindConverter("TrueToFalseConv")));
-            checkMark.SetBinding(View.MarginProperty, new Binding("Level", converter: FindConverter("NarrativeCheckboxForeMarginConv")));
-            grid.Children.Add(checkMark);
+            checkBoxInner.SetBinding(VisualElement.IsVisibleProperty, new Binding("Checked", converter: FindConverter("TrueToFalseConv")));
+            checkBoxInner.SetBinding(View.MarginProperty, new Binding("Level", converter: FindConverter("NarrativeCheckboxForeMarginConv")));
+            grid.Children.Add(checkBoxInner);
 
             var nameLabel = new Label
             {

@@ -17,14 +17,14 @@ namespace Pribedor.Pages
 		DataTemplate SubheadingTemplateRatings => new DataTemplate(new SubheadingCellTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 		DataTemplate SectionTemplate => new DataTemplate(CreateHeaderCell);
 		DataTemplate NarrativeSelectedTemplate => new DataTemplate(CreateNarrativeItemCell);
-		DataTemplate NarrativeWithChildrenTemplate => new DataTemplate(new fy { parentValues = new object[] { this } }.LoadDataTemplate);
+		DataTemplate NarrativeWithChildrenTemplate => new DataTemplate(new NarrativeWithChildrenCellTemplate { parentValues = new object[] { this } }.LoadDataTemplate);
 
 		private sealed partial class SubheadingCellTemplate
 		{
 			internal object[] parentValues;
 		}
 
-		private sealed partial class fy
+		private sealed partial class NarrativeWithChildrenCellTemplate
 		{
 			internal object[] parentValues;
 		}

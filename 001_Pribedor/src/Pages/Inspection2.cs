@@ -6,73 +6,73 @@ namespace Pribedor.Pages {
 	public partial class Inspection {
 		private sealed partial class SubheadingCellTemplate {
 			internal object LoadDataTemplate () {
-				var __frame = new ExtendedViewCell ();
-				__frame.SetValue (ExtendedViewCell.SelectedBackgroundColorProperty, Color.Black);
+				var cell = new ExtendedViewCell ();
+				cell.SetValue (ExtendedViewCell.SelectedBackgroundColorProperty, Color.Black);
 
-				var __layout = new Grid ();
-				__layout.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
-				__layout.ColumnDefinitions.Add (new ColumnDefinition { Width = new GridLength (1, GridUnitType.Star) });
-				__layout.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
-				__layout.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
-				__layout.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
-				__layout.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
+				var grid = new Grid ();
+				grid.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
+				grid.ColumnDefinitions.Add (new ColumnDefinition { Width = new GridLength (1, GridUnitType.Star) });
+				grid.ColumnDefinitions.Add (new ColumnDefinition { Width = GridLength.Auto });
+				grid.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
+				grid.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
+				grid.RowDefinitions.Add (new RowDefinition { Height = GridLength.Auto });
 
-				var __label0 = new Label ();
-				__label0.FontSize = Device.GetNamedSize (NamedSize.Small, __label0);
-				Grid.SetColumn (__label0, 1);
-				Grid.SetColumnSpan (__label0, 2);
-				__label0.FontAttributes = FontAttributes.Bold;
-				__label0.TextColor = Color.White;
-				__label0.SetBinding (Label.TextProperty, new Binding ("Subheading.Name"));
-				__layout.Children.Add (__label0);
+				var nameLabel = new Label ();
+				nameLabel.FontSize = Device.GetNamedSize (NamedSize.Small, nameLabel);
+				Grid.SetColumn (nameLabel, 1);
+				Grid.SetColumnSpan (nameLabel, 2);
+				nameLabel.FontAttributes = FontAttributes.Bold;
+				nameLabel.TextColor = Color.White;
+				nameLabel.SetBinding (Label.TextProperty, new Binding ("Subheading.Name"));
+				grid.Children.Add (nameLabel);
 
-				var __layout0 = new StackLayout {
+				var ratingsLayout = new StackLayout {
 					Orientation = StackOrientation.Horizontal
 				};
-				Grid.SetColumn (__layout0, 0);
-				Grid.SetRow (__layout0, 1);
+				Grid.SetColumn (ratingsLayout, 0);
+				Grid.SetRow (ratingsLayout, 1);
 				for (int rating = 1; rating <= 5; rating++) {
-					__layout0.Children.Add (CreateRatingToggle (rating));
+					ratingsLayout.Children.Add (CreateRatingToggle (rating));
 				}
-				__layout.Children.Add (__layout0);
+				grid.Children.Add (ratingsLayout);
 
-				var __label1 = new Label ();
-				__label1.FontSize = Device.GetNamedSize (NamedSize.Small, __label1);
-				Grid.SetColumn (__label1, 1);
-				Grid.SetColumnSpan (__label1, 2);
-				Grid.SetRow (__label1, 1);
-				__label1.Margin = new Thickness (0, 2, 0, 0);
-				__label1.TextColor = Color.White;
-				__label1.SetBinding (Label.TextProperty, new Binding ("Subheading.VerboseCombinedNarrative"));
-				__label1.VerticalOptions = LayoutOptions.StartAndExpand;
-				__layout.Children.Add (__label1);
+				var narrativeLabel = new Label ();
+				narrativeLabel.FontSize = Device.GetNamedSize (NamedSize.Small, narrativeLabel);
+				Grid.SetColumn (narrativeLabel, 1);
+				Grid.SetColumnSpan (narrativeLabel, 2);
+				Grid.SetRow (narrativeLabel, 1);
+				narrativeLabel.Margin = new Thickness (0, 2, 0, 0);
+				narrativeLabel.TextColor = Color.White;
+				narrativeLabel.SetBinding (Label.TextProperty, new Binding ("Subheading.VerboseCombinedNarrative"));
+				narrativeLabel.VerticalOptions = LayoutOptions.StartAndExpand;
+				grid.Children.Add (narrativeLabel);
 
-				var __grid0 = new Grid {
+				var imageGrid = new Grid {
 					HeightRequest = 100d,
 					WidthRequest = 100d,
 					VerticalOptions = LayoutOptions.Start
 				};
-				Grid.SetColumn (__grid0, 2);
-				Grid.SetRow (__grid0, 2);
-				__grid0.SetBinding (VisualElement.IsVisibleProperty, new Binding ("Subheading.ImageFilename",
+				Grid.SetColumn (imageGrid, 2);
+				Grid.SetRow (imageGrid, 2);
+				imageGrid.SetBinding (VisualElement.IsVisibleProperty, new Binding ("Subheading.ImageFilename",
 					converter: (IValueConverter)FindResource ("ValidStringToVisibleConv")));
 
-				var __image10 = new Image ();
-				__image10.SetBinding (Image.SourceProperty, new Binding ("Subheading.ImageFilename",
+				var image = new Image ();
+				image.SetBinding (Image.SourceProperty, new Binding ("Subheading.ImageFilename",
 					converter: (IValueConverter)FindResource ("FileToFullPathConv")));
-				__image10.WidthRequest = 100d;
-				__image10.HeightRequest = 100d;
+				image.WidthRequest = 100d;
+				image.HeightRequest = 100d;
 
-				var __tapgesturerecognizer0 = new TapGestureRecognizer ();
-				__tapgesturerecognizer0.SetBinding (TapGestureRecognizer.CommandProperty, new Binding ("ViewModelRef.ImageClickedCommand"));
-				__tapgesturerecognizer0.SetBinding (TapGestureRecognizer.CommandParameterProperty, new Binding ("Subheading"));
-				__image10.GestureRecognizers.Add (__tapgesturerecognizer0);
+				var imageTap = new TapGestureRecognizer ();
+				imageTap.SetBinding (TapGestureRecognizer.CommandProperty, new Binding ("ViewModelRef.ImageClickedCommand"));
+				imageTap.SetBinding (TapGestureRecognizer.CommandParameterProperty, new Binding ("Subheading"));
+				image.GestureRecognizers.Add (imageTap);
 
-				__grid0.Children.Add (__image10);
-				__layout.Children.Add (__grid0);
+				imageGrid.Children.Add (image);
+				grid.Children.Add (imageGrid);
 
-				__frame.View = __layout;
-				return __frame;
+				cell.View = grid;
+				return cell;
 			}
 
 			private Grid CreateRatingToggle (int rating) {

@@ -15,7 +15,6 @@ namespace Pribedor.Pages {
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            var viewModel = App.Locator.InspectionSelection;
 
             lvInspections.SetBinding(ListView.ItemsSourceProperty, "InspectionGroups");
             lvInspections.SetBinding(ListView.RefreshCommandProperty, "RefreshCommand");

@@ -20,13 +20,13 @@ namespace Pribedor.Selectors
             else if (item is HeadingModel)
             {
                 var headingModel = item as HeadingModel;
-                // Only HeadingType 12 or 25 picks a heading template; any other value falls
+                // Only a Narrative or Lists heading picks a heading template; any other value falls
                 // through to the type checks below.
-                if (headingModel.HeadingType == 12)
+                if (headingModel.HeadingType == (int)Utils.ParseInspection.eHeadingType.Narrative)
                 {
                     return headingTemplate;
                 }
-                else if (headingModel.HeadingType == 25)
+                else if (headingModel.HeadingType == (int)Utils.ParseInspection.eHeadingType.Lists)
                 {
                     return textTemplate;
                 }

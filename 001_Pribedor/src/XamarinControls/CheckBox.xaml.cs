@@ -124,7 +124,6 @@ namespace Pribedor.XamarinControls
 				this.BoxInsideLayout = new Rectangle(value.X + 1.00, value.Y + 1.00, value.Width - 2.00, value.Height - 2.00);
 			}
 			get {
-				GetValue(BoxLayoutProperty);
 				return (Rectangle)GetValue(BoxLayoutProperty); 
 			}
 		}

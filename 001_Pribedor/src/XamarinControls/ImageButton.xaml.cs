@@ -52,8 +52,8 @@ namespace Pribedor.XamarinControls
             {
                 SetValue(BorderWidthProperty, value);
                 OnPropertyChanged("BorderWidth");
-                Thickness x = (Thickness)GetValue(BorderThicknessProperty);
-                if (value != x)
+                Thickness borderThickness = (Thickness)GetValue(BorderThicknessProperty);
+                if (value != borderThickness)
                 {
                     BorderThickness = value;
                 }
@@ -70,8 +70,8 @@ namespace Pribedor.XamarinControls
             {
                 SetValue(BorderThicknessProperty, value);
                 OnPropertyChanged("BorderThickness");
-                Thickness x = (Thickness)GetValue(BorderWidthProperty);
-                if (value != x)
+                Thickness borderWidth = (Thickness)GetValue(BorderWidthProperty);
+                if (value != borderWidth)
                 {
                     BorderWidth = value;
                 }
@@ -129,11 +129,11 @@ namespace Pribedor.XamarinControls
             {
                 SetValue(SourceProperty, value);
                 OnPropertyChanged("Source");
-                string format = value?.GetType().Name;
-                if (format == "FileImageSource")
+                string typeName = value?.GetType().Name;
+                if (typeName == "FileImageSource")
                 {
-                    FileImageSource tempsource = value as FileImageSource;
-                    btnImage.Source = ImageSource.FromResource(tempsource.File);
+                    FileImageSource fileSource = value as FileImageSource;
+                    btnImage.Source = ImageSource.FromResource(fileSource.File);
                 }
                 else
                 {
